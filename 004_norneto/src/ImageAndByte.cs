@@ -1,0 +1,43 @@
+using System.IO;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Drawing;
+namespace norneto
+{
+    public class ImageAndByte
+    {
+        /// <summary>
+        /// Null input returns null instead of throwing.
+        /// </summary>
+        public static Image byteArrayToImage(byte[] Bytes)
+        {
+            if (Bytes == null) return null;
+            using (MemoryStream ms = new MemoryStream(Bytes))
+            {
+                Image outputImg = Image.FromStream(ms);
+                return outputImg;
+            }
+        }
+
+        /// <summary>
+        /// Encodes as BMP. Any failure, including a null img, returns null rather than throwing.
+        /// </summary>
+        public static byte[] ImageToBytes(Image img)
+        {
+            try
+            {
+                MemoryStream ms = new MemoryStream();
+                byte[] imagedata = null;
+                img.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                imagedata = ms.GetBuffer();
+                return imagedata;
+            }
+            catch
+            {
+                return null;
+            }            
+        }    
+
+
+    }
+}
