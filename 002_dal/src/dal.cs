@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.IO;
 using DbHeapPer;
+using norneto;
 using System.Windows.Forms;
 using System.Collections;
 
