@@ -57,7 +57,7 @@ namespace dal
 
         public DataTable selectdtlxr(string and)
         {
-            DataTable dt = idb.Select("SELECT linkman.*, fenzu.fenName, DataZDMX.name, DataZDMX_1.name, DataZDMX_2.name, DataZDMX_3.name, DataSJZDMX_4.mxName FROM (((((linkman Left JOIN fenzu ON linkman.xiangxifenzu = fenzu.fenID) Left JOIN DataZDMX ON linkman.zhongyaoxing = DataZDMX.mxID) Left JOIN DataZDMX AS DataZDMX_1 ON linkman.guanxi = DataZDMX_1.mxID) Left JOIN DataZDMX AS DataZDMX_2 ON linkman.bingzhongid = DataZDMX_2.mxID) Left JOIN DataZDMX AS DataZDMX_3 ON linkman.junxianid = DataZDMX_3.mxID) Left JOIN DataSJZDMX AS DataSJZDMX_4 ON linkman.xueli = DataSJZDMX_4.mxID where shanchu='0' " + and);
+            DataTable dt = idb.Select("SELECT linkman.*, fenzu.fenName, DataZDMX.name, DataZDMX_1.name, DataZDMX_2.name, DataZDMX_3.name, DataSJZDMX_4.name FROM (((((linkman Left JOIN fenzu ON linkman.xiangxifenzu = fenzu.fenID) Left JOIN DataZDMX ON linkman.zhongyaoxing = DataZDMX.mxID) Left JOIN DataZDMX AS DataZDMX_1 ON linkman.guanxi = DataZDMX_1.mxID) Left JOIN DataZDMX AS DataZDMX_2 ON linkman.bingzhongid = DataZDMX_2.mxID) Left JOIN DataZDMX AS DataZDMX_3 ON linkman.junxianid = DataZDMX_3.mxID) Left JOIN DataSJZDMX AS DataSJZDMX_4 ON linkman.xueli = DataSJZDMX_4.mxID where shanchu='0' " + and);
             return dt;
         }
 

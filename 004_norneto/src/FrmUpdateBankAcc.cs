@@ -60,7 +60,7 @@ namespace norneto
             zdmx = new dal.DataSJZDMX();
             DataTable wenti = zdmx.FillZD("高级问题", "", true);
             jm_combox_wenti.DataSource = wenti;
-            jm_combox_wenti.DisplayMember = "mxName";
+            jm_combox_wenti.DisplayMember = "name";
             jm_combox_wenti.ValueMember = "mxID";
             jm_combox_wenti.SelectedIndex = -1;  
         }
@@ -231,7 +231,7 @@ namespace norneto
             Service s = new Service();
             if (s.UpdateUserInfo("update userinfo set Gjpassword='" + jiami.jiami(jm_txt_GJPassword.Text.Trim()) + "',AlterDate=getdate() where Username='" + us.GetName("YongName", " where pdadmin='1'") + "'") < 1)
             {
-                xxtb.CreatTongBu(dal.xinxitongbu.TongbuType.更改高级密码, jiami.jiami(jm_txt_GJPassword.Text.Trim()), dal.xinxitongbu.GuanLianType.用户登录信息, dal.xinxitongbu.TableNameType.userinfo);
+                xxtb.CreatTongBu(dal.xinxitongbu.TongbuType.Gjpassword, jiami.jiami(jm_txt_GJPassword.Text.Trim()), dal.xinxitongbu.GuanLianType.VIP, dal.xinxitongbu.TableNameType.userinfo);
             }
             us.UpdateUser("update Users set gjmm='" + jiami.jiami(jm_txt_GJPassword.Text.Trim()) + "' where bianhao='" + dal.DebugFoldClass.Userid + "'");
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JMessage;
 using System.IO;
 using System.Data.OleDb;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace norneto
 {
-    partial class UCFather
+    public partial class UCFather
     {
         /// <summary> 
         /// 必需的设计器变量。
@@ -46,7 +46,7 @@ namespace norneto
 
         #endregion
     }
-    partial class UCFather : System.Windows.Forms.UserControl
+    public partial class UCFather : System.Windows.Forms.UserControl
     {
         public UCFather()
         {
@@ -134,9 +134,9 @@ namespace norneto
                     case "JMControls.JMDataGridView":
                         ((JMControls.JMDataGridView)objItem).ColumnHeaderColorEnd = value;
                         break;
-                    case "gy.PanelMoney":
-                        ((PanelMoney)objItem).ZBorderColor = JMControls.ColorClass.GetColor(value, 0, 15, 25, 10);
-                        ((PanelMoney)objItem).ZRowColorJ = JMControls.ColorClass.GetColor(value, 0, 15, 25, 10);
+                    case "norneto.Panelje":
+                        ((Panelje)objItem).ZBorderColor = JMControls.ColorClass.GetColor(value, 0, 15, 25, 10);
+                        ((Panelje)objItem).ZRowColorJ = JMControls.ColorClass.GetColor(value, 0, 15, 25, 10);
                         break;
                     case "JMControls.JMTreeGridView":
                         ((JMControls.JMTreeGridView)objItem).ColumnHeaderColorEnd = value;
@@ -225,7 +225,7 @@ namespace norneto
                         ((JMControls.JMDateTime)objItem).BorderColor = value;
                         ((JMControls.JMDateTime)objItem).MonthBorderColor = value;
                         break;
-                    case "gy.JMButtonEx":
+                    case "norneto.JMButtonEx":
                         ((JMButtonEx)objItem).ZBaseColor = value;
                         break;
                 }

@@ -52,7 +52,7 @@ namespace norneto
                     vipjishi = string.IsNullOrEmpty(vipjishi) ? "0" : jm.jiemi(vipjishi);
                     // Adds seven days to the remaining count, e.g. a decrypted "8" becomes "15".
                     vipjishi = (Convert.ToInt32(vipjishi) + 7).ToString();
-                    dal.Service serv = new dal.Service();
+                    Service serv = new Service();
                     string dhao = jm.jiemi(vip.selectstr("dingdanhao", ""));
                     // If the user is not found, GetScalar's result is null, ToString throws, and
                     // the catch reports failure.

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Design;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using JMControls;
 
