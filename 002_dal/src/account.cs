@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+
+namespace dal
+{
+    /// <summary>
+    /// 数据层：账户 (account, with its type from DataZDMX)
+    /// </summary>
+    public class account
+    {
+        DbHeapPer.IDBHelper idb = DbHeapPer.DbHelPerFactory.GetSqlControl();
+
+        /// <summary>
+        /// 账户查询: the callers read the type as DataZDMX.name and the name as account.accountname
+        /// </summary>
+        public DataTable AccountFill(string zid, string where)
+        {
+            return idb.Select("select account." + zid + ", account.accountname AS [account.accountname], DataZDMX.name AS [DataZDMX.name] from account LEFT JOIN DataZDMX ON account.zhlx = DataZDMX.mxID " + where);
+        }
+
+        public string AccountZD(string zid, string where)
+        {
+            object obj = idb.GetScalar("select " + zid + " from account " + where);
+            string str = "";
+            if (obj != null) str = obj.ToString();
+            return str;
+        }
+
+        /// <summary>
+        /// 余额合计: YE is the balance Vurrentbalance1; "0.00" when no account matches
+        /// </summary>
+        public string AccountYuE(string zid, string where)
+        {
+            string a = "0.00";
+            object obj = idb.GetScalar("select " + zid + " from (select *, Vurrentbalance1 AS YE from account) AS account LEFT JOIN DataZDMX ON account.zhlx = DataZDMX.mxID " + where);
+            if (obj != null) a = Convert.ToDecimal(obj).ToString("N2");
+            return a;
+        }
+
+        public int AccountDelete(string sql)
+        {
+            return idb.Delete(sql);
+        }
+
+        public int AccountUpdate(string sql)
+        {
+            return idb.Update(sql);
+        }
+    }
+}
