@@ -1,24 +1,20 @@
-using System;
 using System.Drawing;
 
 namespace JMControls
 {
     /// <summary>
-    /// 颜色计算
+    /// Shades of a base colour: each channel is moved by its offset and kept within 0-255.
     /// </summary>
     public static class ColorClass
     {
-        /// <summary>
-        /// 在颜色的各通道上加上偏移,结果限制在0-255
-        /// </summary>
-        public static Color GetColor(Color color, int a, int r, int g, int b)
+        public static Color GetColor(Color colorBase, int a, int r, int g, int b)
         {
-            return Color.FromArgb(Clamp(color.A + a), Clamp(color.R + r), Clamp(color.G + g), Clamp(color.B + b));
+            return Color.FromArgb(Clamp(colorBase.A + a), Clamp(colorBase.R + r), Clamp(colorBase.G + g), Clamp(colorBase.B + b));
         }
 
-        private static int Clamp(int v)
+        private static int Clamp(int value)
         {
-            return Math.Max(0, Math.Min(255, v));
+            return value < 0 ? 0 : (value > 255 ? 255 : value);
         }
     }
 }
