@@ -6,9 +6,9 @@ namespace qd
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private norneto.TextBoxEx txtPwd;
+        private norneto.JMTextBoxEx txtPwd;
         private System.Windows.Forms.Label label1;
-        private norneto.TextBoxEx txtName;
+        private norneto.JMTextBoxEx txtName;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Panel panel1;
@@ -77,9 +77,9 @@ namespace qd
             this.jmCheckBox1 = new JMControls.JMCheckBox();
             this.label4 = new System.Windows.Forms.Label();
             this.jmCheckBox2 = new JMControls.JMCheckBox();
-            this.txtPwd = new norneto.TextBoxEx();
+            this.txtPwd = new norneto.JMTextBoxEx();
             this.btnOK = new JMControls.JMButton();
-            this.txtName = new norneto.TextBoxEx();
+            this.txtName = new norneto.JMTextBoxEx();
             this.panel4 = new System.Windows.Forms.Panel();
             this.label8 = new System.Windows.Forms.Label();
             this.jm_pb_logo = new System.Windows.Forms.PictureBox();

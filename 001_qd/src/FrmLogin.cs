@@ -42,7 +42,7 @@ namespace qd
             {
                 jm_pb_logo.Image = Properties.Resources.nvxinglogo;
             }
-            string onePath = Application.StartupPath + "\\JMSkins" + "\\" + skin + "\\" + "Login.jpg";
+            string onePath = System.IO.Path.Combine(Application.StartupPath, "JMSkins", skin, "Login.jpg");
             System.Drawing.Image backgroundimge = Image.FromFile(onePath);
             this.Size = backgroundimge.Size;
             this.BackgroundImage = backgroundimge;

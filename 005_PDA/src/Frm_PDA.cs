@@ -90,12 +90,12 @@ namespace PDA
         {
             // Each subfolder of JMSkins becomes one menu item. GetDirectories throws if the folder
             // is missing.
-            string[] str = Directory.GetDirectories(Application.StartupPath + "\\JMSkins");
+            string[] str = Directory.GetDirectories(Path.Combine(Application.StartupPath, "JMSkins"));
             int i = 1;
             foreach (string ss in str)
             {
                 // Keeps the last path segment, e.g. C:\App\JMSkins\Blue gives Blue.
-                string m = ss.Split('\\')[ss.Split('\\').Length - 1];
+                string m = Path.GetFileName(ss);
                 AddMenue(m);
                 i++;
             }
@@ -160,8 +160,8 @@ namespace PDA
         {
             // JMSkins\<skin>\CaptionLeft.jpg and CaptionRight.jpg must both exist, or
             // Image.FromFile throws.
-            this.ZCaptionImage = Image.FromFile(Application.StartupPath + "\\JMSkins\\" + skin + "\\CaptionLeft.jpg");
-            this.ZCaptionImage1 = Image.FromFile(Application.StartupPath + "\\JMSkins\\" + skin + "\\CaptionRight.jpg");
+            this.ZCaptionImage = Image.FromFile(Path.Combine(Application.StartupPath, "JMSkins", skin, "CaptionLeft.jpg"));
+            this.ZCaptionImage1 = Image.FromFile(Path.Combine(Application.StartupPath, "JMSkins", skin, "CaptionRight.jpg"));
             main1.mainLoadSkin(skin);
 
             this.ZBaseColor = dal.DebugFoldClass.Colorskin;
@@ -346,7 +346,7 @@ namespace PDA
 
         private void 密码设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new norneto.Frm_updatepassword().ShowDialog();
+            new norneto.FrmUpPwd().ShowDialog();
         }
 
         private void 日志管理ToolStripMenuItem_Click(object sender, EventArgs e)
