@@ -81,6 +81,7 @@ CREATE TABLE LoreManage (Lmid TEXT PRIMARY KEY, Lmenusort TEXT, Lcaption TEXT, L
   Lappendix TEXT, Lsetupdate TEXT, FJSL TEXT, shanchu TEXT DEFAULT '0');
 CREATE TABLE DiaryType (DiaryID TEXT PRIMARY KEY, FWSZ TEXT DEFAULT '0');
 CREATE TABLE Diary (DiaryID TEXT PRIMARY KEY, Theme TEXT, XinQing TEXT, Weather TEXT, shanchu TEXT DEFAULT '0');
+CREATE TABLE WeiJi (WeiJiID TEXT PRIMARY KEY, neirong TEXT, riqi TEXT);
 CREATE TABLE xinqing (xinqingID TEXT PRIMARY KEY, xinqingname TEXT, Photos BLOB, moren TEXT DEFAULT '0');
 CREATE TABLE tianqi (tianqiID TEXT PRIMARY KEY, tianqiname TEXT, Photos BLOB, moren TEXT DEFAULT '0');
 
