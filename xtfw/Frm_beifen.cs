@@ -53,7 +53,7 @@ namespace xtfw
                 return;
             }
             new PDA.TipsCopy().BeiFen(path);
-            if (!File.Exists(Path.Combine(path, "JMDATA", "JMST.JM")))
+            if (!File.Exists(Path.Combine(path, "JMDATA", "Config.xml")))
             {
                 MessageBox.Show("备份失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -21,7 +21,7 @@ namespace norneto
             {
                 foreach (string d in directories)
                 {
-                    CopyFile(d, varToDirectory + d.Substring(d.LastIndexOf("\\")));
+                    CopyFile(d, Path.Combine(varToDirectory, Path.GetFileName(d)));
                 }
             }
             string[] files = System.IO.Directory.GetFiles(varFromDirectory);
@@ -34,7 +34,7 @@ namespace norneto
                     {
                         fileInfo.Attributes = FileAttributes.Normal;
                     }
-                    System.IO.File.Copy(s, varToDirectory + s.Substring(s.LastIndexOf("\\")), true);
+                    System.IO.File.Copy(s, Path.Combine(varToDirectory, Path.GetFileName(s)), true);
                 }
             }
 
