@@ -8,14 +8,16 @@ namespace norneto
     public static class XmlHelper
     {
         /// <summary>
-        /// 读取节点的属性值,属性为空时读取节点的文本
+        /// 读取节点的属性值,属性为空时读取节点的文本;节点或属性不存在时为空串
         /// </summary>
         public static string Read(string path, string node, string attribute)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
             XmlNode xn = doc.SelectSingleNode(node);
-            return attribute == "" ? xn.InnerText : xn.Attributes[attribute].Value;
+            if (xn == null)
+                return "";
+            return attribute == "" ? xn.InnerText : xn.Attributes[attribute] == null ? "" : xn.Attributes[attribute].Value;
         }
 
         /// <summary>
