@@ -24,10 +24,11 @@ namespace qd
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text-box cell puts its own TextBox in place of the editing control; there the grid has set ours already
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DGVDateTimeEdit dtp = (DGVDateTimeEdit)DataGridView.EditingControl;
-            DateTime d;
-            dtp.Value = DateTime.TryParse(Convert.ToString(Value), out d) ? d : DateTime.Today;
+            dtp.EditingControlFormattedValue = Value;
             dtp.ShowUpDown = ((DGVDateTimePicker)OwningColumn).ShowUpDown;
         }
     }
@@ -49,7 +50,11 @@ namespace qd
         public object EditingControlFormattedValue
         {
             get { return Value.ToString("yyyy-MM-dd"); }
-            set { }
+            set
+            {
+                DateTime d;
+                Value = DateTime.TryParse(Convert.ToString(value), out d) ? d : DateTime.Today;
+            }
         }
 
         public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context)
