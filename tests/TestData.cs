@@ -9,6 +9,8 @@ namespace PDA.Tests
         public static void FreshDatabase()
         {
             dal.DebugFoldClass.Debugfole = Application.StartupPath;
+            dal.DebugFoldClass.Dqskin = "默认";
+            dal.DebugFoldClass.Colorskin = System.Drawing.Color.FromArgb(255, 51, 161, 224);
             File.Copy(Path.Combine(Application.StartupPath, "JMST.fresh"), Path.Combine(Application.StartupPath, "JMST.JM"), true);
         }
     }
