@@ -28,8 +28,8 @@ namespace PDA.Tests
             Call(form, handler, null, EventArgs.Empty);
         }
 
-        // Runs the action; every window that opens meanwhile (message boxes, dialogs) is given to answer (or
-        // closed) and its text recorded.
+        // Runs the action; every window that opens meanwhile (message boxes, dialogs) is given to answer, or else
+        // closed and its text recorded.
         public static List<string> Windows(Action action, Func<Form, bool> answer = null, Func<bool> until = null)
         {
             List<string> seen = new List<string>();
@@ -42,8 +42,9 @@ namespace PDA.Tests
                     if (before.Contains(f) || !f.Visible) continue;
                     before.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                    if (answer != null && answer(f)) continue;
                     seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    if (answer == null || !answer(f)) f.Close();
+                    f.Close();
                 }
             };
             timer.Start();
