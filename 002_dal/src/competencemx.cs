@@ -9,7 +9,9 @@ namespace dal
 
         public bool GetScalr(string userid, string name)
         {
-            return idb.IsExists("select count(*) from competencemx where bianhao='" + SqlText.Esc(userid) + "' and gongneng='" + SqlText.Esc(name) + "'");
+            foreach (System.Data.DataRow row in idb.Select("select bianhao,gongneng from competencemx").Rows)
+                if (row["bianhao"].ToString() == userid && row["gongneng"].ToString() == name) return true;
+            return false;
         }
     }
 }
