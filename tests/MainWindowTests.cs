@@ -21,6 +21,7 @@ namespace PDA.Tests
         readonly jiajiemi jj = new jiajiemi();
         static readonly string[] files = { "Config.xml", "Skin.xml", "BackUpInfo.xml", "UserStat.xml", "JMlcjiangtang.xml" };
         Frm_PDA main;
+        int asked;
 
         public MainWindowTests()
         {
@@ -114,10 +115,11 @@ namespace PDA.Tests
                 UI.Get<TextBox>(restore, "jm_txt_path").Text = Path.Combine(folder, "JMDATA");
                 List<string> seen = UI.Windows(() => UI.Click(restore, "ok_Click"), f =>
                 {
+                    if (UI.Get<string>(f, "msgbox_text") != "恢复将覆盖现有数据，是否继续？") return false;
                     f.DialogResult = DialogResult.Yes;
                     return true;
                 });
-                Assert.Equal(new[] { "恢复将覆盖现有数据，是否继续？", "恢复成功，程序将重新启动！" }, seen);
+                Assert.Equal(new[] { "恢复成功，程序将重新启动！" }, seen);
                 Assert.Equal(DialogResult.Yes, restore.DialogResult);
             }
             Assert.Equal("备份前", new BossDAL().GetName("geyan", ""));
@@ -155,14 +157,13 @@ namespace PDA.Tests
             LoggedIn(name + "@163.com");
             Assert.True(new income().IncomeAdd(new List<string> {
                 "insert into income(ID,typeID,szlx,incomedate,incomemoney) values('1','201','000007','" + DateTime.Now.ToString("yyyy-MM-dd") + "',1000)" }));
-            List<string> seen = Open("", f =>
+            Assert.Empty(Open("", f =>
             {
                 if (!(f is FrmYouQingTips)) return false;
                 f.Controls.OfType<CheckBox>().Single().Checked = true;
                 f.Close();
                 return true;
-            });
-            Assert.Equal(new[] { "Frm_PDA", "FrmYouQingTips" }, seen);
+            }));
             Assert.Equal("1", Setting("Config.xml", "youqingtip"));
             pdam.Main m = UI.Get<pdam.Main>(main, "main1");
             PanelTopLeft account = UI.Get<PanelTopLeft>(m, "zhanghao");
@@ -171,7 +172,7 @@ namespace PDA.Tests
             Assert.Equal("1,000.00", UI.Get<Label>(home, "jm_lb_sr").Text);
             Assert.Equal("1,000.00", UI.Get<Label>(home, "jm_lb_yy").Text);
             main.Dispose();
-            Assert.Equal(new[] { "Frm_PDA" }, Open(""));
+            Assert.Empty(Open(""));
         }
 
         [Fact]
@@ -231,7 +232,7 @@ namespace PDA.Tests
             LoggedIn(email);
             string unverified = "update Userinfo set EmailYZ='0' where Username='" + name + "'";
             new Service().UpdateUserInfo(unverified);
-            List<string> seen = Open("", f =>
+            Open("", f =>
             {
                 if (!(f is FrmVerifyEMail)) return false;
                 UI.Get<TextBox>(f, "jm_txt_ma").Text = Regex.Match(MailTo(email, "验证码"), @"验证码：(\d+)").Groups[1].Value;
@@ -239,7 +240,6 @@ namespace PDA.Tests
                 return true;
             });
             Assert.Equal("1", new Service().GetScalar("select EmailYZ from Userinfo where Username='" + name + "'").ToString());
-            Assert.Contains("FrmVerifyEMail", seen);
             Assert.True(main.Visible);
             main.Dispose();
             new Service().UpdateUserInfo(unverified);
@@ -275,16 +275,17 @@ namespace PDA.Tests
                 });
                 return true;
             });
-            Assert.Equal(new[] { "FrmUpPwd", "旧密码输入错误，请重新输入!", "修改密码成功!" }, seen);
+            Assert.Equal(new[] { "旧密码输入错误，请重新输入!", "修改密码成功!" }, seen);
             Assert.Equal(jj.jiami("abcdef"), new User().GetName("dengluPwd", "where bianhao='" + DebugFoldClass.Userid + "'"));
         }
 
         // FrmExit's buttons by text, with "remember" ticked.
-        static Func<Form, bool> ExitAnswer(string choice)
+        Func<Form, bool> ExitAnswer(string choice)
         {
             return f =>
             {
                 if (!(f is qd.FrmExit)) return false;
+                asked++;
                 f.Controls.OfType<CheckBox>().Single().Checked = true;
                 Button(f, choice).PerformClick();
                 return true;
@@ -297,7 +298,8 @@ namespace PDA.Tests
             LoggedIn(name + "@163.com");
             Open("");
             List<string> seen = UI.Windows(() => main.Close(), ExitAnswer("退出程序"));
-            Assert.Equal(new[] { "FrmExit", "FrmExitTips" }, seen);
+            Assert.Equal(new[] { "FrmExitTips" }, seen);
+            Assert.Equal(1, asked);
             Assert.True(main.IsDisposed);
             Assert.Equal("2", new BossDAL().GetName("caozuo", ""));
         }
@@ -307,8 +309,8 @@ namespace PDA.Tests
         {
             LoggedIn(name + "@163.com");
             Open("");
-            Assert.Equal(new[] { "FrmExit" }, UI.Windows(() => main.Close(), ExitAnswer("取消")));
-            Assert.Equal("0", new BossDAL().GetName("caozuo", ""));
+            Assert.Empty(UI.Windows(() => main.Close(), ExitAnswer("取消")));
+            Assert.Equal("1 0", asked + " " + new BossDAL().GetName("caozuo", ""));
             Assert.True(main.Visible);
             new BossDAL().UpdateBoss("update Boss set caozuo='1'");
             Assert.Empty(UI.Windows(() => main.Close()));
