@@ -107,6 +107,7 @@ namespace PDA.Tests
                 UI.Get<TextBox>(backup, "jm_txt_path").Text = folder;
                 Assert.Equal(new[] { "备份成功！" }, UI.Windows(() => UI.Click(backup, "ok_Click")));
             }
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), new BossDAL().GetName("beifenriqi", ""));
             new BossDAL().UpdateBoss("update Boss set geyan='备份后'");
             using (xtfw.Frm_huifu restore = new xtfw.Frm_huifu())
             {

@@ -81,9 +81,9 @@ namespace PDA
                 string hillock = mp.selectmp("MPHappendix");//获取附录
 
                 // Keeps only the last folder name, e.g. D:\x\Lore is copied to
-                // <backup>\JMDATA\Lore. A path without a backslash makes Substring(-1) throw.
-                norneto.CopyFiles.CopyFile(knowlore, mlbf + knowlore.Substring(knowlore.LastIndexOf('\\')));
-                norneto.CopyFiles.CopyFile(hillock, mlbf + hillock.Substring(hillock.LastIndexOf('\\')));
+                // <backup>\JMDATA\Lore.
+                norneto.CopyFiles.CopyFile(knowlore, System.IO.Path.Combine(mlbf, System.IO.Path.GetFileName(knowlore)));
+                norneto.CopyFiles.CopyFile(hillock, System.IO.Path.Combine(mlbf, System.IO.Path.GetFileName(hillock)));
 
 
                 #endregion
