@@ -63,7 +63,7 @@ namespace norneto
                 }
                 else
                 {
-                    ss += GV.Rows[i].Cells["Column35"].Value.ToString() + "',";
+                    ss += GV.Rows[i].Cells["Column35"].Value.ToString() + ",";
                 }
             }
             if (ss != "")
@@ -117,7 +117,7 @@ namespace norneto
                         continue;
                     }
                 }
-                if (GV.Rows[0].Cells["Column2"].Value.ToString() == "信用卡")
+                if (GV.Rows[i].Cells["Column2"].Value.ToString() == "信用卡")
                 {
                     acc = new account();
                     string glid = acc.AccountZD("glID", "where accountID='" + GV.Rows[i].Cells["Column1"].Value.ToString() + "'");
@@ -302,22 +302,22 @@ namespace norneto
                                         if (dt.Rows[m]["DataZDMX_2.name"].ToString() == "我向他人借款")
                                         {
                                             lstr.Add("delete * from income where ID='" + dt.Rows[m]["ID"].ToString() + "'");
-                                            if (dt.Rows[0]["beizhutwo"].ToString() != "")
+                                            if (dt.Rows[m]["beizhutwo"].ToString() != "")
                                             {
-                                                for (int k = 0; k < dt.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                for (int k = 0; k < dt.Rows[m]["beizhutwo"].ToString().Split('#').Length; k++)
                                                 {
-                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[m]["beizhutwo"].ToString().Split('#')[k]);
                                                 }
                                             }
                                         }
                                         else if (dt.Rows[m]["DataZDMX_2.name"].ToString() == "他人向我借款")
                                         {
                                             lstr.Add("delete * from income where ID='" + dt.Rows[m]["ID"].ToString() + "'");
-                                            if (dt.Rows[0]["beizhutwo"].ToString() != "")
+                                            if (dt.Rows[m]["beizhutwo"].ToString() != "")
                                             {
-                                                for (int k = 0; k < dt.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                for (int k = 0; k < dt.Rows[m]["beizhutwo"].ToString().Split('#').Length; k++)
                                                 {
-                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[m]["beizhutwo"].ToString().Split('#')[k]);
                                                 }
                                             }
                                         }
@@ -335,11 +335,11 @@ namespace norneto
                                                 lstr.Add("update account set Vurrentbalance1='" + yu_e1 + "' where accountID='" + acc_dt.Rows[0]["accountID"].ToString() + "'");
                                             }
                                             lstr.Add("delete * from income where ID='" + dt.Rows[m]["ID"].ToString() + "'");
-                                            if (dt.Rows[0]["beizhutwo"].ToString() != "")
+                                            if (dt.Rows[m]["beizhutwo"].ToString() != "")
                                             {
-                                                for (int k = 0; k < dt.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                for (int k = 0; k < dt.Rows[m]["beizhutwo"].ToString().Split('#').Length; k++)
                                                 {
-                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[m]["beizhutwo"].ToString().Split('#')[k]);
                                                 }
                                             }
                                         }
@@ -389,11 +389,11 @@ namespace norneto
                                                 lstr.Add("update account set Vurrentbalance1='" + yu_e1 + "' where accountID='" + acc_dt.Rows[0]["accountID"].ToString() + "'");
                                             }
                                             lstr.Add("delete * from income where ID='" + dt.Rows[m]["ID"].ToString() + "'");
-                                            if (dt.Rows[0]["beizhutwo"].ToString() != "")
+                                            if (dt.Rows[m]["beizhutwo"].ToString() != "")
                                             {
-                                                for (int k = 0; k < dt.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                for (int k = 0; k < dt.Rows[m]["beizhutwo"].ToString().Split('#').Length; k++)
                                                 {
-                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                    list.Add(Application.StartupPath + "\\Image\\" + dt.Rows[m]["beizhutwo"].ToString().Split('#')[k]);
                                                 }
                                             }
                                         }
@@ -1009,22 +1009,22 @@ namespace norneto
                                         if (dt_zhaiquan.Rows[j]["DataZDMX_1.name"].ToString() == "收入")
                                         {
                                             lstrsql.Add("delete * from income where ID='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
-                                            if (dt_zhaiquan.Rows[0]["beizhutwo"].ToString() != "")
+                                            if (dt_zhaiquan.Rows[j]["beizhutwo"].ToString() != "")
                                             {
-                                                for (int k = 0; k < dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                for (int k = 0; k < dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#').Length; k++)
                                                 {
-                                                    pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                    pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#')[k]);
                                                 }
                                             }
                                         }
                                         else if (dt_zhaiquan.Rows[j]["DataZDMX_1.name"].ToString() == "支出" || dt_zhaiquan.Rows[j]["DataZDMX_1.name"].ToString() == "资产支出")
                                         {
                                             lstrsql.Add("delete * from income where ID='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
-                                            if (dt_zhaiquan.Rows[0]["beizhutwo"].ToString() != "")
+                                            if (dt_zhaiquan.Rows[j]["beizhutwo"].ToString() != "")
                                             {
-                                                for (int k = 0; k < dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                for (int k = 0; k < dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#').Length; k++)
                                                 {
-                                                    pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                    pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#')[k]);
                                                 }
                                             }
                                             DataTable ass_dt = ass.AssetsFill("*", "where incomeid='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
@@ -1089,11 +1089,11 @@ namespace norneto
                                                 }
                                                 lstrsql.Add("update account set Vurrentbalance1='" + yu_e1 + "' where accountID='" + acc_dt.Rows[0]["accountID"].ToString() + "'");
                                                 lstrsql.Add("delete * from income where ID='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
-                                                if (dt_zhaiquan.Rows[0]["beizhutwo"].ToString() != "")
+                                                if (dt_zhaiquan.Rows[j]["beizhutwo"].ToString() != "")
                                                 {
-                                                    for (int k = 0; k < dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                    for (int k = 0; k < dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#').Length; k++)
                                                     {
-                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#')[k]);
                                                     }
                                                 }
 
@@ -1112,11 +1112,11 @@ namespace norneto
                                                 }
                                                 lstrsql.Add("update account set Vurrentbalance1='" + yu_e1 + "' where accountID='" + acc_dt.Rows[0]["accountID"].ToString() + "'");
                                                 lstrsql.Add("delete * from income where ID='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
-                                                if (dt_zhaiquan.Rows[0]["beizhutwo"].ToString() != "")
+                                                if (dt_zhaiquan.Rows[j]["beizhutwo"].ToString() != "")
                                                 {
-                                                    for (int k = 0; k < dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                    for (int k = 0; k < dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#').Length; k++)
                                                     {
-                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#')[k]);
                                                     }
                                                 }
                                             }
@@ -1134,11 +1134,11 @@ namespace norneto
                                                 }
                                                 lstrsql.Add("update account set Vurrentbalance1='" + yu_e1 + "' where accountID='" + acc_dt.Rows[0]["accountID"].ToString() + "'");
                                                 lstrsql.Add("delete * from income where ID='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
-                                                if (dt_zhaiquan.Rows[0]["beizhutwo"].ToString() != "")
+                                                if (dt_zhaiquan.Rows[j]["beizhutwo"].ToString() != "")
                                                 {
-                                                    for (int k = 0; k < dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                    for (int k = 0; k < dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#').Length; k++)
                                                     {
-                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#')[k]);
                                                     }
                                                 }
                                             }
@@ -1188,11 +1188,11 @@ namespace norneto
                                                 }
                                                 lstrsql.Add("update account set Vurrentbalance1='" + yu_e1 + "' where accountID='" + acc_dt.Rows[0]["accountID"].ToString() + "'");
                                                 lstrsql.Add("delete * from income where ID='" + dt_zhaiquan.Rows[j]["ID"].ToString() + "'");
-                                                if (dt_zhaiquan.Rows[0]["beizhutwo"].ToString() != "")
+                                                if (dt_zhaiquan.Rows[j]["beizhutwo"].ToString() != "")
                                                 {
-                                                    for (int k = 0; k < dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#').Length; k++)
+                                                    for (int k = 0; k < dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#').Length; k++)
                                                     {
-                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[0]["beizhutwo"].ToString().Split('#')[k]);
+                                                        pictureimage.Add(Application.StartupPath + "\\Image\\" + dt_zhaiquan.Rows[j]["beizhutwo"].ToString().Split('#')[k]);
                                                     }
                                                 }
                                             }
@@ -1497,7 +1497,7 @@ namespace norneto
                 }
                 else
                 {
-                    ss += GV.Rows[i].Cells["Column2"].Value.ToString() + "',";
+                    ss += GV.Rows[i].Cells["Column2"].Value.ToString() + ",";
                 }
             }
             if (ss != "")
