@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Data.OleDb;
 
 namespace dal
 {
@@ -45,6 +47,17 @@ namespace dal
         public int AccountUpdate(string sql)
         {
             return idb.Update(sql);
+        }
+
+        /// <summary>
+        /// 新增账户: name, type (DataZDMX.mxID) and opening balance as parameters
+        /// </summary>
+        public bool AccountAdd(string accountID, string accountname, string zhlx, decimal ye)
+        {
+            Hashtable tab = new Hashtable();
+            tab.Add("insert into account(accountID,accountname,zhlx,Vurrentbalance1) values(@accountID,@accountname,@zhlx,@Vurrentbalance1)",
+                new OleDbParameter[] { new OleDbParameter("@accountID", accountID), new OleDbParameter("@accountname", accountname), new OleDbParameter("@zhlx", zhlx), new OleDbParameter("@Vurrentbalance1", ye) });
+            return idb.Transaction(tab);
         }
     }
 }
