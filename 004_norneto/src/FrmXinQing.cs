@@ -240,7 +240,7 @@ namespace norneto
             string[] str;
             string weizhi = ofd.FileName.ToString();
             //截取字符串，格式化文件路径
-            str = weizhi.Split('\\');
+            str = weizhi.Split('\\', '/');
             //返回数据
             return str[str.Length - 1].ToString();
         }
