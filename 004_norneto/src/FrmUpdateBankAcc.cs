@@ -251,11 +251,11 @@ namespace norneto
         {
             if (jmCheckBox1.Checked)
             {
-                this.Height = 418;
+                this.Height += groupBox1.Height + 6;
             }
             else
             {
-                this.Height = 270;
+                this.Height -= groupBox1.Height + 6;
             }
         }
 
