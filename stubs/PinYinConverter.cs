@@ -1,6 +1,7 @@
 // Stand-in for ChineseChar of Microsoft Visual Studio International Pack (ChnCharInfo.dll), which is not served.
-// The readings come from Debian's unicode-data (Unihan_Readings: kMandarin first, then kHanyuPinyin), given as
-// the pack gives them: upper case, ü as V, tone digit last (5 for the neutral tone), e.g. ZHONG1.
+// The readings come from Debian's unicode-data (Unihan_Readings: kMandarin first, then kHanyuPinyin and kXHC1983,
+// which holds the readings of simplified characters), given as the pack gives them: upper case, ü as V, tone digit
+// last (5 for the neutral tone), e.g. ZHONG1.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -42,7 +43,7 @@ namespace Microsoft.International.Converters.PinYinConverter
                     {
                         string[] f = line.Split('\t');
                         bool mandarin = f.Length == 3 && f[1] == "kMandarin";
-                        if (!mandarin && (f.Length != 3 || f[1] != "kHanyuPinyin")) continue;
+                        if (!mandarin && (f.Length != 3 || (f[1] != "kHanyuPinyin" && f[1] != "kXHC1983"))) continue;
                         int code = System.Convert.ToInt32(f[0].Substring(2), 16);
                         if (code > 0xFFFF) continue;
                         List<string> list;
