@@ -194,7 +194,7 @@ namespace qd
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.Transparent;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Transparent;
             this.jm_dgv.RowsDefaultCellStyle = dataGridViewCellStyle2;
-            this.jm_dgv.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.Transparent;
+            this.jm_dgv.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.White;
             this.jm_dgv.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Transparent;
             this.jm_dgv.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.jm_dgv.RowTemplate.Height = 23;

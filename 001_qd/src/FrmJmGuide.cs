@@ -18,6 +18,8 @@ namespace qd
             InitializeComponent();
             // -1 means no row has been edited yet.
             editrowindex = -1;
+            pn3_rdbtn1.CheckedChanged += delegate { pn3_rdbtn2.Checked = !pn3_rdbtn1.Checked; };
+            pn3_rdbtn2.CheckedChanged += delegate { pn3_rdbtn1.Checked = !pn3_rdbtn2.Checked; };
         }
 
         /// <summary>
