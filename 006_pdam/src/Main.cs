@@ -23,10 +23,11 @@ namespace pdam
 			caidan = new FlowLayoutPanel();
 			caidan.Dock = DockStyle.Top;
 			caidan.Height = 32;
-			foreach (string s in new string[] { "首页", "日记", "微记", "数据恢复", "退出" })
+			foreach (string s in new string[] { "首页", "日记", "微记", "邮件服务器", "心情图标", "天气图标", "高级密码", "联系人助记码", "单位助记码", "新手向导", "数据恢复", "退出" })
 			{
 				Button b = new Button();
 				b.Text = s;
+				b.AutoSize = true;
 				b.Click += new EventHandler(caidan_Click);
 				caidan.Controls.Add(b);
 			}
@@ -54,6 +55,15 @@ namespace pdam
 				ye = new rj.DiaryLV();
 			else if (name == "微记")
 				ye = new wj.UCWJ();
+			else if (name == "邮件服务器")
+			{
+				fuwuqishezhi fw = new fuwuqishezhi();
+				fw.Dock = DockStyle.Fill;
+				fw.ShowTiQuBtn = false;
+				fw.ClickExit += delegate { Welcomeuse("首页"); };
+				fw.FillDGV();
+				ye = fw;
+			}
 			else
 			{
 				UC_Assets uc = new UC_Assets();
@@ -123,6 +133,14 @@ namespace pdam
 				if (new xtfw.Frm_huifu().ShowDialog() == DialogResult.Yes && MainClose != null)
 					MainClose("r");
 			}
+			else if (s == "心情图标" || s == "天气图标")
+				new FrmXinQing(s == "心情图标" ? "心情维护" : "天气维护", s == "心情图标" ? "xinqing" : "tianqi", "", "").ShowDialog();
+			else if (s == "高级密码")
+				new FrmUpdateBankAcc().ShowDialog();
+			else if (s == "联系人助记码" || s == "单位助记码")
+				new Frm_zhujima(s == "联系人助记码" ? DRType.联系人 : DRType.往来单位).ShowDialog();
+			else if (s == "新手向导")
+				new qd.FrmJmGuide().ShowDialog();
 			else
 				Welcomeuse(s);
 		}
