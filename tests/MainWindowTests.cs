@@ -67,7 +67,7 @@ namespace PDA.Tests
             return UI.Windows(() => { main = new Frm_PDA(false, page); main.Show(); }, f => f is Frm_PDA || (answer != null && answer(f)), until);
         }
 
-        static string MailTo(string address, string text)
+        internal static string MailTo(string address, string text)
         {
             string folder = Environment.GetEnvironmentVariable("STANDIN_MAIL") ?? "/tmp/jm-mail";
             return Directory.GetFiles(folder).Select(f => File.ReadAllText(f)).FirstOrDefault(m => m.Contains("To: " + address) && m.Contains(text));
