@@ -59,6 +59,7 @@ namespace PDA.Tests
             ServiceSql("delete from News");
             ServiceSql("insert into News(nTitle,nDate,nJJ,bs) values('" + name + "',datetime('now','localtime'),'text',3)");
             DataTable dt = new Client.UserInfo(name, "pw1").GetData("select top 1 nTitle,nDate,nJJ,nID from News where CONVERT(varchar(12),nDate,102)=CONVERT(varchar(12),getdate(),102) and bs=3 order by nDate desc");
+            ServiceSql("delete from News");
             Assert.Equal(name, dt.Rows[0]["nTitle"].ToString());
         }
     }
