@@ -61,9 +61,7 @@ namespace PDA.Tests
         {
             newsKept = File.ReadAllBytes(news);
             File.Delete(news);
-            string pwd = jj.jiami("123456"), date = "";
-            Assert.Equal(1, new Service().Register(name, pwd, jj.jiami("654321"), "000001", jj.jiami("答案"), "张三", "男", "", "", "", jj.jiami(name + "@163.com"), "", "", ref date, DebugFoldClass.PID));
-            new Service().DownXinxi(name, pwd);
+            new Service().DownXinxi(name, TestData.Registered(name, name + "@163.com"));
             UI.Windows(() => { pda = new Frm_PDA(false, ""); pda.Show(); }, f => f is Frm_PDA);
             main = UI.Get<pdam.Main>(pda, "main1");
         }
@@ -439,8 +437,7 @@ namespace PDA.Tests
         [Fact]
         public void PayingMemberNearTheEndIsRemindedWithTheDaysLeft()
         {
-            string pwd = jj.jiami("123456"), date = "";
-            new Service().Register(name, pwd, jj.jiami("654321"), "000001", jj.jiami("答案"), "", "男", "", "", "", jj.jiami(name + "@163.com"), "", "", ref date, DebugFoldClass.PID);
+            string pwd = TestData.Registered(name, name + "@163.com");
             string id = new Client.UserInfo("", "").GetScalarNO("select Userid from Userinfo where Username='" + name + "'").ToString();
             ServiceTests.ServiceSql("insert into Orderlist(oldate,olprice,oljhm,olxlh,oldOver,vipid,pID,olday) values(date('now','localtime','-30 days'),30,'j','x','1'," + id + ",'0004',40)");
             ServiceTests.ServiceSql("insert into S_UserLog(Username,pID,shiyongdate,Vipjibie) values('" + name + "','0004',date('now','localtime','-60 days'),'1')");

@@ -56,9 +56,7 @@ namespace PDA.Tests
         // The account registered on the service and brought down as the first login does.
         void LoggedIn(string email)
         {
-            string pwd = jj.jiami("123456"), date = "";
-            Assert.Equal(1, new Service().Register(name, pwd, jj.jiami("654321"), "问题", "答案", "张三", "男", "IT", "北京", "", jj.jiami(email), "", "", ref date, DebugFoldClass.PID));
-            new Service().DownXinxi(name, pwd);
+            new Service().DownXinxi(name, TestData.Registered(name, email));
         }
 
         // Program.Main's main window, shown; the windows it opens are given to answer.
@@ -228,8 +226,8 @@ namespace PDA.Tests
         [Fact]
         public void SharedMailAddressIsVerifiedByTheMailedCode()
         {
-            string email = name + "@163.com", pwd = jj.jiami("123456"), date = "";
-            Assert.Equal(1, new Service().Register("o" + name, pwd, pwd, "问题", "答案", "王五", "男", "IT", "北京", "", jj.jiami(email), "", "", ref date, DebugFoldClass.PID));
+            string email = name + "@163.com";
+            TestData.Registered("o" + name, email);
             LoggedIn(email);
             string unverified = "update Userinfo set EmailYZ='0' where Username='" + name + "'";
             new Service().UpdateUserInfo(unverified);

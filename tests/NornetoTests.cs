@@ -22,13 +22,6 @@ namespace PDA.Tests
             DebugFoldClass.Userid = "";
         }
 
-        string Registered()
-        {
-            string pwd = jj.jiami("123456"), date = "";
-            Assert.Equal(1, new Service().Register(name, pwd, jj.jiami("654321"), "问题", "答案", "张三", "男", "IT", "北京", "", jj.jiami(name + "@163.com"), "", "", ref date, DebugFoldClass.PID));
-            return pwd;
-        }
-
         static string Setting(string file, string xpath)
         {
             return XmlHelper.Read(Path.Combine(Application.StartupPath, file), xpath, "value");
@@ -37,7 +30,7 @@ namespace PDA.Tests
         [Fact]
         public void FirstLoginDownloadsTheAccount()
         {
-            string pwd = Registered();
+            string pwd = TestData.Registered(name, name + "@163.com");
             new Service().DownXinxi(name, pwd);
             User u = new User();
             Assert.Equal(name, u.GetName("YongName", " where pdadmin='1'"));
@@ -52,7 +45,7 @@ namespace PDA.Tests
         [Fact]
         public void QueuedChangesAreSentAndTheQueueEmptied()
         {
-            new Service().DownXinxi(name, Registered());
+            new Service().DownXinxi(name, TestData.Registered(name, name + "@163.com"));
             new xinxitongbu().CreatTongBu("update Userinfo set zsname='王五' where Username='" + name + "'");
             Assert.True(new Service().UpUserUpateInfo(Application.StartupPath));
             Assert.Equal("王五", new Service().GetScalar("select zsname from Userinfo where Username='" + name + "'").ToString());

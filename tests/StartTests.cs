@@ -22,8 +22,7 @@ namespace PDA.Tests
 
         void RegisterOnService()
         {
-            string date = "";
-            new Service().Register(name, jj.jiami("123456"), jj.jiami("654321"), "000001", jj.jiami("答案"), "张三", "男", "", "", "", jj.jiami(name + "@163.com"), "", "", ref date, DebugFoldClass.PID);
+            TestData.Registered(name, name + "@163.com");
         }
 
         // Types the entry and presses 登录; returns the messages shown.
