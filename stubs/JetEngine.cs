@@ -83,7 +83,7 @@ namespace Jet
             for (int i = 0; i < names.Length; i++) names[i] = rd.GetName(i);
             Dictionary<string, int> count = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
             foreach (string n in names) count[n] = count.ContainsKey(n) ? count[n] + 1 : 1;
-            if (!count.ContainsValue(2) && names.Length == count.Count) return names;
+            if (names.Length == count.Count) return names;
             List<string> qualifiers = Qualifiers(cmd);
             if (qualifiers == null || qualifiers.Count != names.Length) return names;
             for (int i = 0; i < names.Length; i++)
