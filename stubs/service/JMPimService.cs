@@ -97,8 +97,13 @@ public class JMPimService : WebService
 	[WebMethod]
 	public int Register(string tsql, string username, string email)
 	{
-		if (Convert.ToInt32(Scalar("select count(*) from Userinfo where Username='" + username.Replace("'", "''") + "'")) > 0)
-			return -1;
+		using (SqliteConnection con = Open())
+		{
+			SqliteCommand cmd = new SqliteCommand("select count(*) from Userinfo where Username=@u", con);
+			cmd.Parameters.AddWithValue("@u", username);
+			if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+				return -1;
+		}
 		string id = Scalar("select ifnull(max(Userid),0)+1 from Userinfo").ToString();
 		return Run(tsql.Replace("{0}", id)) > 0 ? 1 : 0;
 	}
