@@ -57,23 +57,12 @@ namespace xtfw
             foreach (string f in Directory.GetFiles(yuan, "*.xml"))
                 File.Copy(f, Path.Combine(mubiao, Path.GetFileName(f)), true);
             foreach (string d in new string[] { "Diary", "Mbglfujian", "Sound" })
-                Kaobei(Path.Combine(yuan, d), Path.Combine(mubiao, d));
+                norneto.CopyFiles.CopyFile(Path.Combine(yuan, d), Path.Combine(mubiao, d));
             string xml = Path.Combine(mubiao, "BackUpInfo.xml");
             norneto.XmlHelper.Update(xml, "BackInfo/add[@key='BiaoJi']", "value", "2");
             norneto.XmlHelper.Update(xml, "BackInfo/add[@key='BackDate']", "value", riqi);
             MessageBox.Show("恢复成功，程序将重新启动！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             DialogResult = DialogResult.Yes;
-        }
-
-        private static void Kaobei(string yuan, string mubiao)
-        {
-            if (!Directory.Exists(yuan))
-                return;
-            Directory.CreateDirectory(mubiao);
-            foreach (string f in Directory.GetFiles(yuan))
-                File.Copy(f, Path.Combine(mubiao, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(yuan))
-                Kaobei(d, Path.Combine(mubiao, Path.GetFileName(d)));
         }
     }
 }
