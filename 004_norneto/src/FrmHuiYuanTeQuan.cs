@@ -2,12 +2,11 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using dal;
 
 namespace norneto
 {
     /// <summary>
-    /// 会员特权:显示会员级别和剩余天数,到会员中心支付
+    /// 会员特权:显示是否会员和剩余天数(与账号信息同一判断),到会员中心支付
     /// </summary>
     public class FrmHuiYuanTeQuan : FormFather
     {
@@ -20,13 +19,10 @@ namespace norneto
         {
             _isSaveData = true;
             InitializeComponent();
-            VIPxinxi vip = new VIPxinxi();
-            jiajiemi jia = new jiajiemi();
-            string jibie = vip.selectstr("vipdangqianjibie", "");
-            string tianshu = vip.selectstr("vipjishi", "");
-            tianshu = string.IsNullOrEmpty(tianshu) ? "0" : jia.jiemi(tianshu);
-            label1.Text = "会员级别：" + (string.IsNullOrEmpty(jibie) ? "0" : jia.jiemi(jibie));
-            label2.Text = Convert.ToInt32(tianshu) < 1 ? "会员服务已到期，请续费。" : "剩余天数：" + tianshu + "天";
+            int tian = 0;
+            bool hy = new VIPShengYuTianShu().SFHY(ref tian);
+            label1.Text = "会员级别：" + (hy ? "会员" : "普通用户");
+            label2.Text = !hy ? "" : tian > 0 ? "剩余天数：" + tian + "天" : "会员服务已到期，请续费。";
         }
 
         private void jm_btn_zf_Click(object sender, EventArgs e)
