@@ -351,10 +351,11 @@ namespace PDA
 
         private void 日志管理ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string txtpath = Application.StartupPath + "\\日志管理.txt";
+            string txtpath = Path.Combine(Application.StartupPath, "日志管理.txt");
             if (File.Exists(txtpath))
             {
-                Process.Start(txtpath);
+                // Mono does not hand a document to the desktop's opener; xdg-open does.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + txtpath + "\""); else Process.Start(txtpath);
             }
         }
 
