@@ -20,7 +20,7 @@ start() {
 	mkdir -p "$run/www/bin" "$STANDIN_MAIL"
 	if ! alive service; then
 		[ -f "$JM_SERVICE_DB" ] || sqlite3 "$JM_SERVICE_DB" < "$here/service/service.sql"
-		cp "$here/service/JMPimService.asmx" "$run/www/"
+		cp "$here/service/JMPimService.asmx" "$here/service/web.config" "$run/www/"
 		mcs -nologo -t:library -r:System.Web.Services.dll,System.Web.dll,System.Data.dll,System.Xml.dll \
 			-r:/usr/lib/mono/4.5/Mono.Data.Sqlite.dll -out:"$run/www/bin/JMPimService.dll" "$here/service/JMPimService.cs"
 		mcs -nologo -r:System.Web.dll -out:"$run/www/bin/host.exe" "$here/service/host.cs"

@@ -54,7 +54,7 @@ public class JMPimService : WebService
 			cmd.Parameters.AddWithValue("@u", u.UserID ?? "");
 			cmd.Parameters.AddWithValue("@p", u.UserPwd ?? "");
 			if (Convert.ToInt32(cmd.ExecuteScalar()) < 1)
-				throw new SoapException("Wrong user name or password", SoapException.ClientFaultCode);
+				throw new SoapException("账号或密码错误", SoapException.ClientFaultCode);
 		}
 	}
 
