@@ -167,6 +167,14 @@ namespace PDA.Tests
             pdam.Main m = UI.Get<pdam.Main>(main, "main1");
             PanelTopLeft account = UI.Get<PanelTopLeft>(m, "zhanghao");
             Assert.Equal(name + " 普通用户", account.Text + " " + account.ZDaytxt);
+            string shown = null;
+            UI.Windows(() => UI.Call(m, "zhanghao_ItemClike", CType.XF), f =>
+            {
+                shown = UI.Get<Label>(f, "label1").Text + "|" + UI.Get<Label>(f, "label2").Text + "|" + UI.Get<Control>(f, "jm_btn_zf").Visible;
+                f.Close();
+                return true;
+            });
+            Assert.Equal("会员级别：普通用户||True", shown);
             pdam.UC_Assets home = (pdam.UC_Assets)m.panel1.Controls[0];
             Assert.Equal("1,000.00", UI.Get<Label>(home, "jm_lb_sr").Text);
             Assert.Equal("1,000.00", UI.Get<Label>(home, "jm_lb_yy").Text);
@@ -193,6 +201,9 @@ namespace PDA.Tests
                 Assert.Equal("255 " + c.R + " " + c.G + " " + c.B, string.Join(" ", new[] { "A", "R", "G", "B" }.Select(k => Setting("Skin.xml", "FormColor" + k))));
                 Assert.Equal(c, main.ZBaseColor);
                 Assert.Equal(c, UI.Get<FlowLayoutPanel>(UI.Get<pdam.Main>(main, "main1"), "caidan").BackColor);
+                // The next login window, in the chosen skin, holds its controls.
+                using (qd.FrmLogin login = new qd.FrmLogin(false))
+                    Assert.True(new Rectangle(Point.Empty, login.ClientSize).Contains(UI.Get<Panel>(login, "panel1").Bounds), skin.Item1);
             }
         }
 
@@ -247,7 +258,7 @@ namespace PDA.Tests
         }
 
         [Fact]
-        public void TrayShowsAboutAndChangesThePassword()
+        public void TrayShowsAboutOpensTheLogAndChangesThePassword()
         {
             LoggedIn(name + "@163.com");
             Open("");
@@ -258,6 +269,15 @@ namespace PDA.Tests
                 return false;
             });
             Assert.Equal(main.Text + "\n\n版本：" + typeof(Frm_PDA).Assembly.GetName().Version + "\n\n" + UI.Get<Label>(main, "label2").Text, about);
+            // 日志管理 opens the log with the desktop's opener (here one that writes down what it was given).
+            string opened = Path.Combine(keep, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(keep, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(keep, "xdg-open")).WaitForExit();
+            RiZhiGuanLi.RiZhi("登录");
+            Environment.SetEnvironmentVariable("PATH", keep + ":" + path);
+            try { UI.Windows(() => UI.Click(main, "日志管理ToolStripMenuItem_Click"), null, () => File.Exists(opened)); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.Equal(Program("日志管理.txt"), File.ReadAllText(opened).Trim());
             List<string> seen = UI.Windows(() => UI.Click(main, "密码设置ToolStripMenuItem_Click"), f =>
             {
                 if (!(f is FrmUpPwd)) return false;

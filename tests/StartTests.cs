@@ -48,6 +48,7 @@ namespace PDA.Tests
             using (qd.FrmLogin login = new qd.FrmLogin(false))
             {
                 login.Show();
+                Assert.Equal("账号或密码错误", Login(login, name, "1234567"));
                 Assert.Equal("", Login(login, name, "123456"));
                 Assert.Equal(DialogResult.OK, login.DialogResult);
                 Assert.Equal(name, new User().GetName("YongName", " where bianhao='" + DebugFoldClass.Userid + "' and pdadmin='1'"));
