@@ -247,6 +247,7 @@ namespace norneto
             jm_tss_Name.Size = new Size(65, 22);
             jm_tss_Name.Text = "目标名称：";
             jm_txt_Select.Name = "jm_txt_Select";
+            jm_txt_Select.AutoSize = false;
             jm_txt_Select.Size = new Size(100, 25);
             toolStripSeparator4.Name = "toolStripSeparator4";
             toolStripSeparator4.Size = new Size(6, 25);
