@@ -23,7 +23,7 @@ namespace norneto
                 try
                 {
                     // The quotes keep a StartupPath containing spaces usable as one command.
-                    software.SetValue("佳盟个人信息管理软件", @"""" + Application.StartupPath + @"\PDAJ.exe""");
+                    software.SetValue("佳盟个人信息管理软件", @"""" + System.IO.Path.Combine(Application.StartupPath, "PDAJ.exe") + @"""");
                     hklm.Close();
                 }
                 catch { }
