@@ -11,7 +11,7 @@ using OleDbParameter = pda::System.Data.OleDb.OleDbParameter;
 namespace examples
 {
     /// <summary>
-    /// 示例：模块界面所用的对话框与控件（Frm_TiShi、FrmDC、FrmTQ、Panelje、panelList 和 CheckQX、KaiJiQD、S_UserLog），
+    /// 示例：模块界面所用的对话框与控件（Frm_TiShi、FrmDC、FrmTQ、Panelje、panelList 和 CheckQX、KaiJiQD、S_UserLog、VIPgongneng），
     /// 用在程序文件夹里数据库 JMST.JM 的联系人、往来单位和账户上
     /// </summary>
     public class FrmExample : Form
@@ -43,7 +43,7 @@ namespace examples
             jm_cmb_kind.Items.AddRange(new object[] { DRType.联系人, DRType.往来单位, DRType.账户 });
             jm_cmb_kind.SelectedIndexChanged += delegate { Fill(); };
             strip.Controls.Add(jm_cmb_kind);
-            foreach (string s in new string[] { "删除", "导出", "提取账户", "权限", "使用记录" })
+            foreach (string s in new string[] { "删除", "导出", "提取账户", "权限", "使用记录", "会员提醒" })
             {
                 Button b = new Button();
                 b.Text = s;
@@ -72,6 +72,8 @@ namespace examples
             Controls.Add(strip);
             Load += delegate
             {
+                // The signed-in user, as the login window sets it
+                DebugFoldClass.Userid = new User().GetName("bianhao", " where pdadmin='1'");
                 Seed();
                 panellist.DataSource = new XinQing().XinQingFill("xinqingname", "order by xinqingID");
                 jm_cmb_kind.SelectedIndex = 0;
@@ -117,11 +119,25 @@ namespace examples
                 jm_dgv.Columns.Add(dt.Columns[i].ColumnName, heads[i]);
             foreach (DataRow r in dt.Rows)
                 jm_dgv.Rows.Add(r.ItemArray);
+            // The figures as the home page (pdam.UC_Assets) computes them: bank accounts and cards in credit are
+            // assets, overdrawn cards are debts.
             account acc = new account();
-            panelje.Xianj = acc.AccountYuE("sum(YE)", "where DataZDMX.name='现金'");
-            panelje.Yinhck = acc.AccountYuE("sum(YE)", "where DataZDMX.name<>'现金' and DataZDMX.name<>'信用卡'");
-            panelje.Xinyk = acc.AccountYuE("sum(YE)", "where DataZDMX.name='信用卡'");
-            panelje.Zhongzc = panelje.Jingzc = acc.AccountYuE("sum(YE)", "");
+            income inc = new income();
+            decimal xianj = Convert.ToDecimal(acc.AccountYuE("sum(YE)", "where DataZDMX.name='现金'"));
+            decimal yinhck = Convert.ToDecimal(acc.AccountYuE("sum(YE)", "where (DataZDMX.name='银行卡活期' or DataZDMX.name='银行卡定期' or DataZDMX.name='活期存折' or DataZDMX.name='定期存折' or DataZDMX.name='信用卡') and Vurrentbalance1>0"));
+            decimal shiwzc = Convert.ToDecimal(new assets().AssetsSum("HSH", ""));
+            decimal zhaiq = Convert.ToDecimal(inc.IncomeQiuHebwb("ZC-SR", "where DataZDMX_1.name='债权'"));
+            decimal fuz = Convert.ToDecimal(inc.IncomeQiuHebwb("SR-ZC", "where DataZDMX_1.name='债务'"));
+            decimal xinyk = -Convert.ToDecimal(acc.AccountYuE("sum(YE)", "where DataZDMX.name='信用卡' and Vurrentbalance1<0"));
+            panelje.Xianj = xianj.ToString("N2");
+            panelje.Yinhck = yinhck.ToString("N2");
+            panelje.Shiwzc = shiwzc.ToString("N2");
+            panelje.Zhaiq = zhaiq.ToString("N2");
+            panelje.Fuz = fuz.ToString("N2");
+            panelje.Xinyk = xinyk.ToString("N2");
+            panelje.Zhongzc = (xianj + yinhck + shiwzc + zhaiq).ToString("N2");
+            panelje.Zhongfz = (fuz + xinyk).ToString("N2");
+            panelje.Jingzc = (xianj + yinhck + shiwzc + zhaiq - fuz - xinyk).ToString("N2");
             panelje.Invalidate();
         }
 
@@ -162,7 +178,14 @@ namespace examples
                     jm_lab_jg.Text = "权限：" + CheckQX.GetQX(kind.ToString());
                     break;
                 case "使用记录":
-                    jm_lab_jg.Text = "使用记录：" + new S_UserLog().GetName("count(*)");
+                    // The user's row is written by the module screens; here, when the service has none yet.
+                    S_UserLog log = new S_UserLog();
+                    if (Convert.ToInt32(log.GetName("count(*)")) == 0)
+                        log.AddUserLog();
+                    jm_lab_jg.Text = "使用记录：" + log.GetName("count(*)");
+                    break;
+                case "会员提醒":
+                    new VIPgongneng().denglu();
                     break;
             }
         }
