@@ -418,6 +418,7 @@ namespace PDA.Tests
                 DataGridView grid = UI.Get<DataGridView>(f, "jm_dgv_TQ");
                 Func<string> rows = () => string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 Assert.Equal("钱包 工资卡", rows());
+                Assert.Equal(100, UI.Get<ToolStripTextBox>(f, "jm_txt_Select").Width);
                 UI.Get<ToolStripTextBox>(f, "jm_txt_Select").Text = "工";
                 UI.Click(f, "jm_tsbtn_OK_Click");
                 Assert.Equal("工资卡", rows());
@@ -435,6 +436,42 @@ namespace PDA.Tests
         }
 
         [Fact]
+        public void ExamplePanelShowsTheHomePagesFigures()
+        {
+            Example(DRType.账户, "delete from account", "insert into account(accountID,accountname,zhlx,Vurrentbalance1) values('0002','零钱','000001',123.45),('0003','工资卡','000002',5000.50),('0004','定期','000003',2000),('0005','信用卡','000006',-300)");
+            pdam.UC_Assets home = new pdam.UC_Assets();
+            home.Fun_FillAssets();
+            Assert.Equal("7,123.95 300.00 6,823.95", example.panelje.Zhongzc + " " + example.panelje.Zhongfz + " " + example.panelje.Jingzc);
+            Assert.Equal(UI.Get<Label>(home, "jm_lb_JingZC").Text, example.panelje.Jingzc);
+        }
+
+        [Fact]
+        public void ExampleAnswersForTheSignedInUserAndKeepsTheirUsageRow()
+        {
+            new Service().DownXinxi(name, TestData.Registered(name, name + "@163.com"));
+            DebugFoldClass.Userid = "";
+            Example(DRType.联系人);
+            Press("权限");
+            Assert.Equal("权限：True", example.jm_lab_jg.Text);
+            Press("使用记录");
+            Press("使用记录");
+            Assert.Equal("使用记录：1", example.jm_lab_jg.Text);
+        }
+
+        [Fact]
+        public void ExampleAutostartNamesTheProgramFile()
+        {
+            Example(DRType.联系人);
+            string run = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", entry = "佳盟个人信息管理软件";
+            example.jm_chk_qd.Checked = true;
+            string command = (string)Microsoft.Win32.Registry.LocalMachine.OpenSubKey(run).GetValue(entry);
+            Assert.Equal("\"" + Path.Combine(Application.StartupPath, "PDAJ.exe") + "\"", command);
+            Assert.True(File.Exists(command.Trim('"')));
+            example.jm_chk_qd.Checked = false;
+            Assert.Null(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(run).GetValue(entry));
+        }
+
+        [Fact]
         public void PayingMemberNearTheEndIsRemindedWithTheDaysLeft()
         {
             string pwd = TestData.Registered(name, name + "@163.com");
@@ -442,9 +479,11 @@ namespace PDA.Tests
             ServiceTests.ServiceSql("insert into Orderlist(oldate,olprice,oljhm,olxlh,oldOver,vipid,pID,olday) values(date('now','localtime','-30 days'),30,'j','x','1'," + id + ",'0004',40)");
             ServiceTests.ServiceSql("insert into S_UserLog(Username,pID,shiyongdate,Vipjibie) values('" + name + "','0004',date('now','localtime','-60 days'),'1')");
             new Service().DownXinxi(name, pwd);
+            Example(DRType.联系人);
             Frm_VIPdaoqitishi shown = null;
-            UI.Windows(() => new VIPgongneng().vipdqtishi(), f => { shown = shown ?? f as Frm_VIPdaoqitishi; return f == shown; });
+            UI.Windows(() => Press("会员提醒"), f => { shown = shown ?? f as Frm_VIPdaoqitishi; return f == shown; });
             Assert.NotNull(shown);
+            Assert.Equal("2", new VIPxinxi().selectstr("denglucishu", ""));
             string days = jj.jiemi(new VIPxinxi().selectstr("vipjishi", ""));
             Assert.InRange(int.Parse(days), 9, 11);
             Assert.Contains("(" + days + "日)", UI.Get<Label>(shown, "label2").Text);
