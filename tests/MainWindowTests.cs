@@ -170,7 +170,7 @@ namespace PDA.Tests
             string shown = null;
             UI.Windows(() => UI.Call(m, "zhanghao_ItemClike", CType.XF), f =>
             {
-                shown = UI.Get<Label>(f, "label1").Text + "|" + UI.Get<Label>(f, "label2").Text + "|" + UI.Get<Control>(f, "jm_btn_zf").Visible;
+                shown = UI.Get<Label>(f, "label1").Text + "|" + UI.Get<Label>(f, "label2").Text + "|" + ((FormFather)f).panel1.ClientRectangle.Contains(UI.Get<Control>(f, "jm_btn_zf").Bounds);
                 f.Close();
                 return true;
             });

@@ -51,7 +51,6 @@ namespace norneto
             panel1.Controls.Add(label2);
             panel1.Controls.Add(jm_btn_zf);
             panel1.Controls.Add(jm_btn_e);
-            panel1.Size = new Size(296, 130);
             label1.AutoSize = true;
             label1.Location = new Point(40, 25);
             label2.AutoSize = true;
