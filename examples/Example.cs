@@ -34,7 +34,7 @@ namespace examples
         public FrmExample()
         {
             Text = "示例";
-            Width = 900;
+            Width = 1100;
             Height = 480;
             FlowLayoutPanel strip = new FlowLayoutPanel();
             strip.Dock = DockStyle.Top;
