@@ -418,7 +418,7 @@ namespace PDA.Tests
                 DataGridView grid = UI.Get<DataGridView>(f, "jm_dgv_TQ");
                 Func<string> rows = () => string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 Assert.Equal("钱包 工资卡", rows());
-                Assert.Equal(100, UI.Get<ToolStripTextBox>(f, "jm_txt_Select").Width);
+                Assert.Equal(100, UI.Get<ToolStripTextBox>(f, "jm_txt_Select").Bounds.Width);
                 UI.Get<ToolStripTextBox>(f, "jm_txt_Select").Text = "工";
                 UI.Click(f, "jm_tsbtn_OK_Click");
                 Assert.Equal("工资卡", rows());

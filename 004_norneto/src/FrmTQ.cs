@@ -247,8 +247,9 @@ namespace norneto
             jm_tss_Name.Size = new Size(65, 22);
             jm_tss_Name.Text = "目标名称：";
             jm_txt_Select.Name = "jm_txt_Select";
-            jm_txt_Select.AutoSize = false;
             jm_txt_Select.Size = new Size(100, 25);
+            // Mono lays a hosted text box out at its preferred width, 0; its minimum keeps it 100 px wide.
+            jm_txt_Select.TextBox.MinimumSize = new Size(100, 0);
             toolStripSeparator4.Name = "toolStripSeparator4";
             toolStripSeparator4.Size = new Size(6, 25);
             jm_tsbtn_OK.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
