@@ -89,9 +89,13 @@ namespace PDA.Tests
                 UI.Get<TextBox>(form, "jm_txt_name").Text = "李四";
                 Assert.Equal(new[] { "登录名或真实姓名有误！" }, UI.Windows(() => UI.Click(form, "jm_btn_ok_Click")));
                 UI.Get<TextBox>(form, "jm_txt_name").Text = "张三";
+                UI.Get<TextBox>(form, "jm_txt_youxiang").Text = "x" + name + "@163.com";
+                Assert.Equal(new[] { "邮箱不是该账号注册的邮箱！" }, UI.Windows(() => UI.Click(form, "jm_btn_ok_Click")));
+                UI.Get<TextBox>(form, "jm_txt_youxiang").Text = name + "@163.com";
                 Assert.Equal(new[] { "发送成功,请注意查收！" }, UI.Windows(() => UI.Click(form, "jm_btn_ok_Click")));
             }
             Assert.NotNull(MailTo(name + "@163.com", "登录密码：123456"));
+            Assert.Null(MailTo("x" + name + "@163.com", "登录密码"));
         }
 
         [Fact]

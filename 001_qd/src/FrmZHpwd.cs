@@ -30,7 +30,7 @@ namespace qd
                 MessageBox.Show("邮箱不能为空！");
                 return;
             }
-            bool IsMatch = System.Text.RegularExpressions.Regex.IsMatch(jm_txt_youxiang.Text.Trim(), @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+            bool IsMatch = System.Text.RegularExpressions.Regex.IsMatch(jm_txt_youxiang.Text.Trim(), @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
             if(!IsMatch)
             {
                 MessageBox.Show("非合法邮箱！");
@@ -57,6 +57,13 @@ namespace qd
                 MessageBox.Show("登录名或真实姓名有误！");
                 return;
             }
+            //验证邮箱为该账号注册的邮箱
+            System.Data.DataTable vip = new dal.VIPxinxi().selectdt("vipname,vipemail", "");
+            if (vip.Rows.Count == 0 || vip.Rows[0]["vipname"].ToString() != jm_txt_dengluming.Text.Trim() || vip.Rows[0]["vipemail"].ToString() != new norneto.jiajiemi().jiami(jm_txt_youxiang.Text.Trim()))
+            {
+                MessageBox.Show("邮箱不是该账号注册的邮箱！");
+                return;
+            }
 
             //发送邮件
             string shoujianren =  "sender@mail.example";
@@ -74,9 +81,9 @@ namespace qd
             //SMTP端口
             int port = 25 ;
             //STMP账号
-            string zhanghao = "<SMTP_ACCOUNT>";
+            string zhanghao = norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='MailUser']", "value");
             //STMP密码
-            string mima = "<SMTP_PASSWORD>";
+            string mima = norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='MailPass']", "value");
 
             string fujian = "";
             
