@@ -300,6 +300,9 @@ namespace PDA.Tests
                 Type(grid, 0, "zsname", "张小明");
                 Type(grid, 0, "Age", "八");
                 Type(grid, 0, "Age", "8");
+                grid.Rows[0].Cells["homeShengRi"].Value = null;
+                Type(grid, 0, "Age", "9");
+                grid.Rows[0].Cells["homeShengRi"].Value = DateTime.Today.ToString("yyyy-MM-dd");
                 UI.Call(f, "RightKey_shezhi_MenueClike", "tlsp_add");
                 Type(grid, 1, "zsname", "张小明");
                 Type(grid, 1, "zsname", "李小红");
@@ -321,7 +324,7 @@ namespace PDA.Tests
                 next.PerformClick();
                 UI.Click(f, "pn5_btn2_Click");
             };
-            Assert.Equal(new[] { "姓名长度不能少于4个字符保存失败！", "请录入正确的年龄！", "姓名不能重复保存失败！", "账户名称不能为空！", "请选择账户类型！", "请录入正确的期初余额！", "账户创建成功！" }, Strip("新手向导"));
+            Assert.Equal(new[] { "姓名长度不能少于4个字符保存失败！", "请录入正确的年龄！", "请录入正确的生日！", "姓名不能重复保存失败！", "账户名称不能为空！", "请选择账户类型！", "请录入正确的期初余额！", "账户创建成功！" }, Strip("新手向导"));
             Assert.Equal(new[] { "是否删除李小红？" }, asked);
             Assert.Equal("1 1 0 0 1 天天向上", One("select kaijiqidong||' '||denglu||' '||zuixiaohua||' '||tianqi||' '||qidongtask||' '||geyan from Boss"));
             Assert.Equal("0001 工资卡 000002 5000.0", One("select accountID||' '||accountname||' '||zhlx||' '||Vurrentbalance1 from account"));

@@ -201,6 +201,12 @@ namespace qd
                 }
                 Age = jm_dgv.Rows[editrowindex].Cells["Age"].Value.ToString();
             }
+            DateTime ShengRi;
+            if (jm_dgv.Rows[editrowindex].Cells["homeShengRi"].Value == null || !DateTime.TryParse(jm_dgv.Rows[editrowindex].Cells["homeShengRi"].Value.ToString(), out ShengRi))
+            {
+                MessageBox.Show("请录入正确的生日！");
+                return;
+            }
             string homeGuanXi = "";
             if (jm_dgv.Rows[editrowindex].Cells["homeGuanXi"].Value != null)
             {
@@ -214,7 +220,7 @@ namespace qd
                                      jm_dgv.Rows[editrowindex].Cells["zsname"].Value.ToString(),
                                      jm_dgv.Rows[editrowindex].Cells["xingbie"].Value.ToString(),
                                      Age,
-                                    Convert.ToDateTime(jm_dgv.Rows[editrowindex].Cells["homeShengRi"].Value.ToString()).ToString("yyyy-MM-dd"),
+                                    ShengRi.ToString("yyyy-MM-dd"),
                                      homeGuanXi,
                                     "");
             }
@@ -224,7 +230,7 @@ namespace qd
                                      jm_dgv.Rows[editrowindex].Cells["zsname"].Value.ToString(),
                                      jm_dgv.Rows[editrowindex].Cells["xingbie"].Value.ToString(),
                                      Age,
-                                    Convert.ToDateTime(jm_dgv.Rows[editrowindex].Cells["homeShengRi"].Value.ToString()).ToString("yyyy-MM-dd"),
+                                    ShengRi.ToString("yyyy-MM-dd"),
                                      homeGuanXi,
                                     "");
 
