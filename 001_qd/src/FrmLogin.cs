@@ -162,7 +162,7 @@ namespace qd
         {
             if (!this.backgroundWorker2.IsBusy)
             {
-                this.backgroundWorker2.RunWorkerAsync();
+                this.backgroundWorker2.RunWorkerAsync(new string[] { this.txtName.Text.Trim(), this.txtPwd.Text.Trim() });
             }
         }
 
@@ -314,7 +314,7 @@ namespace qd
             {
                 try
                 {
-                    norneto.SendEmail.SendTEmail("statsender@mailbox.example", " statreceiver@mailbox.example", "活跃用户统计表", hy, "smtp.163.com", 25, "statsender", jj.jiami("YOUR_SMTP_PASSWORD"), "");
+                    norneto.SendEmail.SendTEmail("statsender@mailbox.example", " statreceiver@mailbox.example", "活跃用户统计表", hy, "smtp.163.com", 25, RedXml("StatUser"), jj.jiami(RedXml("StatPass")), "");
                     norneto.RiZhiGuanLi.Deletehy();
                 }
                 catch { }
@@ -585,14 +585,15 @@ namespace qd
         /// <param name="e"></param>
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (this.txtName.Text.Trim() == "")
+            string[] entry = (string[])e.Argument;//界面线程取得的账号、密码
+            if (entry[0] == "")
             {
                 MessageBox.Show("账号不能为空", "提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 this.backgroundWorker2.ReportProgress(2);
                 return;
             }
-            if (this.txtPwd.Text.Trim() == "")
+            if (entry[1] == "")
             {
                 MessageBox.Show("密码不能为空", "提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
@@ -601,14 +602,14 @@ namespace qd
             }
 
             //验证账户名,密码是否合法
-            if (!this.CheckLen(this.txtName.Text.Trim(), 4, 20))
+            if (!this.CheckLen(entry[0], 4, 20))
             {
                 MessageBox.Show("账号长度必须在4~20个字符范围中!", "提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 this.backgroundWorker2.ReportProgress(4);
                 return;
             }
-            if (!this.CheckLen(this.txtPwd.Text.Trim(), 6, 20))
+            if (!this.CheckLen(entry[1], 6, 20))
             {
                 MessageBox.Show("密码长度必须在6~20个字符范围中!", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -617,8 +618,8 @@ namespace qd
             }
             this.backgroundWorker2.ReportProgress(0);
 
-            string yonghuName = this.txtName.Text.Trim();
-            string yonghuPwd = new norneto.jiajiemi().jiami(this.txtPwd.Text.Trim());
+            string yonghuName = entry[0];
+            string yonghuPwd = new norneto.jiajiemi().jiami(entry[1]);
 
             dal.DebugFoldClass.Userid = new dal.User().GetName("bianhao", " where pdadmin='1'");
 
@@ -627,7 +628,7 @@ namespace qd
                 dal.User user = new dal.User();
                 if (user.LoginOK(" where YongName='" + yonghuName.Replace("'", "''") + "' and dengluPwd='" + yonghuPwd.Replace("'", "''") + "'"))
                 {
-                    UpdateXML();
+                    this.Invoke(new MethodInvoker(UpdateXML));
                 }
                 else
                 {
@@ -656,7 +657,7 @@ namespace qd
                     return;
                 }
 
-                UpdateXML();
+                this.Invoke(new MethodInvoker(UpdateXML));
             }
         }
 
@@ -690,6 +691,12 @@ namespace qd
 
         private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.pictureBox1.Visible = false;
+                MessageBox.Show(new norneto.ExceptionMessage().Fun_MessageTS(e.Error.Message), "提示",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void jm_pb_QQ_Click(object sender, EventArgs e)
