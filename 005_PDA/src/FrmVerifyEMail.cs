@@ -26,7 +26,7 @@ namespace PDA
             foreach (DataRow r in new dal.MailDAL().FillZD("bianhao,Email", "").Rows)
                 if (r["bianhao"].ToString() == dal.DebugFoldClass.Userid)
                     email = jj.jiemi(r["Email"].ToString());
-            norneto.SendEmail.SendTEmail("sender@mail.example", email, "邮箱验证", "您的邮箱验证码：" + yanzhengma, "smtp.163.com", 25, "<SMTP_ACCOUNT>", jj.jiami("<SMTP_PASSWORD>"), "");
+            norneto.SendEmail.SendTEmail("sender@mail.example", email, "邮箱验证", "您的邮箱验证码：" + yanzhengma, "smtp.163.com", 25, norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='MailUser']", "value"), jj.jiami(norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='MailPass']", "value")), "");
             Text = "邮箱验证";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
