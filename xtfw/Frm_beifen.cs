@@ -52,8 +52,7 @@ namespace xtfw
                 MessageBox.Show("请选择备份文件夹！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            new PDA.TipsCopy().BeiFen(path);
-            if (!File.Exists(Path.Combine(path, "JMDATA", "Config.xml")))
+            if (!new PDA.TipsCopy().BeiFen(path))
             {
                 MessageBox.Show("备份失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -44,10 +44,11 @@ namespace PDA
         /// 数据库与三大知识库备份
         /// </summary>
         /// <param name="newpath">目标路径</param>
-        public void BeiFen(string newpath)
+        /// <returns>成功为真，任一步出错为假</returns>
+        public bool BeiFen(string newpath)
         {
-            // Any exception silently ends the remaining steps, so the path and date below are
-            // recorded only when every copy succeeded.
+            // Any exception ends the remaining steps and gives false, so the path and date below
+            // are recorded only when every copy succeeded.
             try
             {
                 string mlbf = newpath + "\\JMDATA";
@@ -96,7 +97,9 @@ namespace PDA
             }
             catch
             {
+                return false;
             }
+            return true;
         }
     }
 }
