@@ -494,8 +494,9 @@ namespace PDA
                         return;
                     }
                     string title = dt.Rows[0]["nTitle"].ToString();
+                    string q = title.Contains("'") ? "\"" : "'";//标题含单引号时 XPath 用双引号
                     // A stored Date for this title means it was shown before.
-                    if (!String.IsNullOrEmpty(XmlHelper.Read(xmlpath, "/JMlcjiangtang/jiangtang[@title='" + title + "']", "Date")))
+                    if (!String.IsNullOrEmpty(XmlHelper.Read(xmlpath, "/JMlcjiangtang/jiangtang[@title=" + q + title + q + "]", "Date")))
                     {
                         return;
                     }
@@ -508,9 +509,9 @@ namespace PDA
                     // The title is recorded before display, so a failed display does not repeat
                     // the item later.
                     XmlHelper.Insert(xmlpath, "JMlcjiangtang", "jiangtang", "title", title);
-                    XmlHelper.Insert(xmlpath, "JMlcjiangtang/jiangtang[@title='" + title + "']", "", "Text", text);
-                    XmlHelper.Insert(xmlpath, "JMlcjiangtang/jiangtang[@title='" + title + "']", "", "Url", newsUrl);
-                    XmlHelper.Insert(xmlpath, "JMlcjiangtang/jiangtang[@title='" + title + "']", "", "Date", nDate);
+                    XmlHelper.Insert(xmlpath, "JMlcjiangtang/jiangtang[@title=" + q + title + q + "]", "", "Text", text);
+                    XmlHelper.Insert(xmlpath, "JMlcjiangtang/jiangtang[@title=" + q + title + q + "]", "", "Url", newsUrl);
+                    XmlHelper.Insert(xmlpath, "JMlcjiangtang/jiangtang[@title=" + q + title + q + "]", "", "Date", nDate);
                     // Invoke moves form creation onto the UI thread. It throws if the form is
                     // gone, and the catch swallows that.
                     this.Invoke(new ShowHandle(delegate(string msgTitle, string msgText, string msgUrl)
