@@ -388,6 +388,7 @@ namespace dal
 				sql += " where " + where;
 			}
 			DataTable dt = idb.Select(sql);
+			if (dt.Rows.Count == 0) return null;
 			Target tsk = new Target();
 			tsk.TargetID = dt.Rows[0]["TargetID"].ToString();
 			tsk.biaoti = dt.Rows[0]["biaoti"].ToString();
