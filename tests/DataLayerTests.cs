@@ -102,5 +102,20 @@ namespace PDA.Tests
             Console.WriteLine("income this month: " + figure.ToString("N2"));
             Assert.Equal(1000m, figure);
         }
+
+        [Fact]
+        public void UsedTasksAndTaskRowsAreFoundByTheirID()
+        {
+            taskDAL t = new taskDAL();
+            t.UpdateTask("insert into task(taskID,taskName) values('201701010001','装修')");
+            t.UpdateTask("insert into TaskDeal(OrderID,TaskID) values('20170101000101','201701010001')");
+            t.UpdateTask("insert into TaskDeal(OrderID,TaskID) values('20170101000201','201701010002')");
+            DataTable dt = t.GetUsedtask("TaskID in ('201701010001')");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("201701010001", dt.Rows[0]["taskID"]);
+            Assert.Equal("装修", t.GetRow("taskID='201701010001'").taskName);
+            Assert.Null(t.GetRow("taskID='201701010002'"));
+            Assert.Null(new TargetDAL().GetRow("TargetID='000001'"));
+        }
     }
 }

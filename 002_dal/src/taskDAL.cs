@@ -38,7 +38,7 @@ namespace dal
         // 已被使用的日程
         public DataTable GetUsedtask(string where)
         {
-            string Tsql = "select taskID from VIEW_ALLUsedTaskID union select taskID from XinHuoDongJiLu";
+            string Tsql = "select taskID from (select taskID from VIEW_ALLUsedTaskID union select taskID from XinHuoDongJiLu)";
             if (!string.IsNullOrEmpty(where)) { Tsql += " where " + where; }
             DataTable dt = idb.Select(Tsql);
             return dt;
@@ -60,6 +60,7 @@ namespace dal
             string _Tsql = "select * from task";
             if (!string.IsNullOrEmpty(where)) { _Tsql += " where " + where; }
             DataTable dt = idb.Select(_Tsql);
+            if (dt.Rows.Count == 0) return null;
             task _Task = new task();
             _Task.abcflfid = dt.Rows[0]["abcflfid"].ToString();
             _Task.administercycle = dt.Rows[0]["administercycle"].ToString();
