@@ -352,7 +352,7 @@ namespace dal
 			{
 				if (string.IsNullOrEmpty(Parentid))
 				{
-					id = (Convert.ToInt32(objid.ToString().Substring(Parentid.Length)) + 1).ToString("000000");
+					id = (Convert.ToInt32(objid.ToString()) + 1).ToString("000000");
 				}
 				else
 				{
