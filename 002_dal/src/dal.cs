@@ -352,7 +352,7 @@ namespace dal
 			{
 				if (string.IsNullOrEmpty(Parentid))
 				{
-					id = (Convert.ToInt32(objid.ToString().Substring(Parentid.Length)) + 1).ToString("000000");
+					id = (Convert.ToInt32(objid.ToString()) + 1).ToString("000000");
 				}
 				else
 				{
@@ -388,6 +388,7 @@ namespace dal
 				sql += " where " + where;
 			}
 			DataTable dt = idb.Select(sql);
+			if (dt.Rows.Count == 0) return null;
 			Target tsk = new Target();
 			tsk.TargetID = dt.Rows[0]["TargetID"].ToString();
 			tsk.biaoti = dt.Rows[0]["biaoti"].ToString();
@@ -560,7 +561,7 @@ namespace dal
 		{
 			string where1 = "";
 			string orderStr = "";
-			string sql = "select '0000' as mxID,'' as name,'00' as pxzt from Boss union (select DataSJZDMX.mxID,DataSJZDMX.name,DataSJZDMX.pxzt from DataSJZDMX inner join DataZD on DataSJZDMX.zdID=DataZD.zdID where DataZD.zdname='" + typename + "'{0}){1}";
+			string sql = "select '0000' as mxID,'' as name,'00' as pxzt from Boss union (select DataSJZDMX.mxID,DataSJZDMX.name,DataSJZDMX.pxzt from DataSJZDMX inner join DataZD on DataSJZDMX.zdID=DataZD.zdID where DataZD.zdname='" + SqlText.Esc(typename) + "'{0}){1}";
 			if (!string.IsNullOrEmpty(where))
 			{
 				where1 += " " + where;
