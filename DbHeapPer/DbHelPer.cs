@@ -16,6 +16,7 @@ namespace DbHeapPer
     public interface IDBHelper
     {
         DataTable Select(string sql);
+        DataTable Select(string sql, params OleDbParameter[] parms);
         List<T> Select<T>() where T : new();
         object GetScalar(string sql);
         int Insert(string sql);
@@ -68,6 +69,17 @@ namespace DbHeapPer
         {
             using (SqliteConnection conn = Open())
                 return JetEngine.Fill(Command(conn, sql));
+        }
+
+        public DataTable Select(string sql, params OleDbParameter[] parms)
+        {
+            using (SqliteConnection conn = Open())
+            {
+                SqliteCommand cmd = Command(conn, sql);
+                foreach (OleDbParameter p in parms)
+                    cmd.Parameters.Add(new SqliteParameter(p.ParameterName, Value(p.Value)));
+                return JetEngine.Fill(cmd);
+            }
         }
 
         public List<T> Select<T>() where T : new()

@@ -561,7 +561,7 @@ namespace dal
 		{
 			string where1 = "";
 			string orderStr = "";
-			string sql = "select '0000' as mxID,'' as name,'00' as pxzt from Boss union (select DataSJZDMX.mxID,DataSJZDMX.name,DataSJZDMX.pxzt from DataSJZDMX inner join DataZD on DataSJZDMX.zdID=DataZD.zdID where DataZD.zdname='" + SqlText.Esc(typename) + "'{0}){1}";
+			string sql = "select '0000' as mxID,'' as name,'00' as pxzt from Boss union (select DataSJZDMX.mxID,DataSJZDMX.name,DataSJZDMX.pxzt from DataSJZDMX inner join DataZD on DataSJZDMX.zdID=DataZD.zdID where DataZD.zdname=@typename{0}){1}";
 			if (!string.IsNullOrEmpty(where))
 			{
 				where1 += " " + where;
@@ -571,7 +571,7 @@ namespace dal
 				orderStr += "  order by pxzt";
 			}
 			sql = string.Format(sql,where1, orderStr);
-			DataTable dt = idb.Select(sql);
+			DataTable dt = idb.Select(sql, new OleDbParameter("@typename", typename));
 			return dt;
 		}
 		public string GetName(string zdm, string where)
