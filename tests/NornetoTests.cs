@@ -47,6 +47,14 @@ namespace PDA.Tests
         {
             new Service().DownXinxi(name, TestData.Registered(name, name + "@163.com"));
             new xinxitongbu().CreatTongBu("update Userinfo set zsname='王五' where Username='" + name + "'");
+            // An upload that fails (a proxy on a closed loopback port) keeps the queue for the next login.
+            string config = Path.Combine(Application.StartupPath, "Config.xml"), net = "/configuration/appSettings/add[@key='Net";
+            XmlHelper.Update(config, net + "Address']", "value", "127.0.0.1");
+            XmlHelper.Update(config, net + "Port']", "value", "1");
+            XmlHelper.Update(config, net + "Type']", "value", "使用代理服务器");
+            try { Assert.ThrowsAny<System.Net.WebException>(() => new Service().UpUserUpateInfo(Application.StartupPath)); }
+            finally { XmlHelper.Update(config, net + "Type']", "value", "不使用代理"); }
+            Assert.Contains("王五", File.ReadAllText(Path.Combine(Application.StartupPath, "JMdatatongbu.xml")));
             Assert.True(new Service().UpUserUpateInfo(Application.StartupPath));
             Assert.Equal("王五", new Service().GetScalar("select zsname from Userinfo where Username='" + name + "'").ToString());
             XmlDocument doc = new XmlDocument();

@@ -60,12 +60,13 @@ namespace norneto
                 {
                     strarr[index] = i.Attributes["Value"].Value;
                     index++;
-                    XmlHelper.Delete(path, "JMdatatongbu/data", "");
+                    i.ParentNode.RemoveChild(i);
                 }
                 string name = new User().GetName("YongName", " where bianhao='" + DebugFoldClass.Userid + "'");
                 string pwd = new User().GetName("dengluPwd", " where bianhao='" + DebugFoldClass.Userid + "'");
                 Client.UserInfo curinfo = new Client.UserInfo(name, pwd);
                 curinfo.UpUserInfo(strarr);
+                xdocument.Save(path);
                 return true;
             }
             return false;
@@ -219,6 +220,7 @@ namespace norneto
                 catch (Exception x1)
                 {
                     MessageBox.Show(x1.Message);
+                    return;
                 }
             }
             XmlHelper.Insert(DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='Pass']", "", "value", pwd);
