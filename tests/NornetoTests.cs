@@ -64,6 +64,32 @@ namespace PDA.Tests
         }
 
         [Fact]
+        public void BackupCopyKeepsTheSourcesReadOnlyAndOverwritesTheCopy()
+        {
+            string from = Path.Combine(Path.GetTempPath(), "jm-copy-" + name), to = from + "-to";
+            string[] files = { Path.Combine(from, "a.txt"), Path.Combine(to, "a.txt") };
+            Directory.CreateDirectory(from);
+            Directory.CreateDirectory(to);
+            File.WriteAllText(files[0], "新");
+            File.WriteAllText(files[1], "旧");
+            foreach (string f in files)
+                File.SetAttributes(f, FileAttributes.ReadOnly);
+            try
+            {
+                CopyFiles.CopyFile(from, to);
+                Assert.Equal("新", File.ReadAllText(files[1]));
+                Assert.Equal(FileAttributes.ReadOnly, File.GetAttributes(files[0]) & FileAttributes.ReadOnly);
+            }
+            finally
+            {
+                foreach (string f in files)
+                    File.SetAttributes(f, FileAttributes.Normal);
+                Directory.Delete(from, true);
+                Directory.Delete(to, true);
+            }
+        }
+
+        [Fact]
         public void PasswordRoundTrip()
         {
             string secret = jj.jiami("密码123");

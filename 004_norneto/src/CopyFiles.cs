@@ -29,8 +29,8 @@ namespace norneto
             {
                 foreach (string s in files)
                 {
-                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(s);
-                    if (fileInfo.Attributes.ToString().IndexOf("ReadOnly") != -1)
+                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(Path.Combine(varToDirectory, Path.GetFileName(s)));
+                    if (fileInfo.Exists && fileInfo.Attributes.ToString().IndexOf("ReadOnly") != -1)
                     {
                         fileInfo.Attributes = FileAttributes.Normal;
                     }
