@@ -443,6 +443,15 @@ namespace PDA.Tests
             home.Fun_FillAssets();
             Assert.Equal("7,123.95 300.00 6,823.95", example.panelje.Zhongzc + " " + example.panelje.Zhongfz + " " + example.panelje.Jingzc);
             Assert.Equal(UI.Get<Label>(home, "jm_lb_JingZC").Text, example.panelje.Jingzc);
+            // A painted line takes the hand cursor and a click names it
+            string clicked = null;
+            example.panelje.ItemCliked += t => clicked = t;
+            example.panelje.DrawToBitmap(new Bitmap(300, 160), new Rectangle(0, 0, 300, 160));
+            Cursor.Position = example.panelje.PointToScreen(new Point(20, 16));
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, 20, 16, 0);
+            UI.Call(example.panelje, "OnMouseMove", at);
+            UI.Call(example.panelje, "OnMouseClick", at);
+            Assert.Equal("总资产额：7,123.95元", clicked);
         }
 
         [Fact]

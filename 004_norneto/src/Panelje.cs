@@ -236,40 +236,48 @@ namespace norneto
             Graphics g = e.Graphics;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
-            g.DrawRectangle(new Pen(_borderColor), new Rectangle(1, 0, this.Width - 2, this.Height - 1));
+            using (Pen pen = new Pen(_borderColor)) g.DrawRectangle(pen, new Rectangle(1, 0, this.Width - 2, this.Height - 1));
 
             for (int i = 1; i <= 5; i++)
             {
                 if (i % 2 == 0)
                 {
-                    g.FillRectangle(new System.Drawing.SolidBrush(_rowColorO), new Rectangle(2, (i - 1) * _rowHeight + headerheight, this.Width - 3, _rowHeight));
+                    using (SolidBrush brush = new System.Drawing.SolidBrush(_rowColorO)) g.FillRectangle(brush, new Rectangle(2, (i - 1) * _rowHeight + headerheight, this.Width - 3, _rowHeight));
                 }
                 else
                 {
-                    g.FillRectangle(new System.Drawing.SolidBrush(_rowColorJ), new Rectangle(2, (i - 1) * _rowHeight + headerheight, this.Width - 3, _rowHeight));
+                    using (SolidBrush brush = new System.Drawing.SolidBrush(_rowColorJ)) g.FillRectangle(brush, new Rectangle(2, (i - 1) * _rowHeight + headerheight, this.Width - 3, _rowHeight));
                 }
 
 
             }
             #region   文字行
-            g.DrawString(string.Format("总资产额：{0}元", Zhongzc), fontDefault, Fbrush, new Point( 10, 11));
+            string ss = string.Format("总资产额：{0}元", Zhongzc);
+            g.DrawString(ss, fontDefault, Fbrush, new Point( 10, 11));
+            CreateRect(ss, new RectangleF(new Point(10, 11), g.MeasureString(ss, fontDefault)));
 
             string s = "(现金：{0}元，银行存款：{1}元，实物资产：{2}元，债权：{3}元)";
             object[] si = { Xianj, Yinhck, Shiwzc, Zhaiq };
-            string ss = string.Format(s, si);
+            ss = string.Format(s, si);
 
             g.DrawString(ss, fontDefault, Fbrush, new Point(50, _rowHeight + cjj + 1));
+            CreateRect(ss, new RectangleF(new Point(50, _rowHeight + cjj + 1), g.MeasureString(ss, fontDefault)));
 
 
-            g.DrawString(string.Format("总负债额：{0}元", _zhongfz), fontDefault, Rbrush, new Point(cjj, _rowHeight * 2 + cjj + 1));
+            ss = string.Format("总负债额：{0}元", _zhongfz);
+            g.DrawString(ss, fontDefault, Rbrush, new Point(cjj, _rowHeight * 2 + cjj + 1));
+            CreateRect(ss, new RectangleF(new Point(cjj, _rowHeight * 2 + cjj + 1), g.MeasureString(ss, fontDefault)));
 
             s = "(负债：{0}元，信用卡(透支额)：{1}元)";
             si = new object[] { _fuz, _xinyk };
             ss = string.Format(s, si);
             g.DrawString(ss, fontDefault, Rbrush, new Point(50, _rowHeight * 3 + cjj + 1));
+            CreateRect(ss, new RectangleF(new Point(50, _rowHeight * 3 + cjj + 1), g.MeasureString(ss, fontDefault)));
 
 
-            g.DrawString(string.Format("净资产额：{0}元", _jingzc), fontDefault, Fbrush, new Point(cjj, _rowHeight * 4 + cjj + 1));
+            ss = string.Format("净资产额：{0}元", _jingzc);
+            g.DrawString(ss, fontDefault, Fbrush, new Point(cjj, _rowHeight * 4 + cjj + 1));
+            CreateRect(ss, new RectangleF(new Point(cjj, _rowHeight * 4 + cjj + 1), g.MeasureString(ss, fontDefault)));
             #endregion
         }
         void CreateRect(string text, RectangleF rec)
