@@ -452,6 +452,9 @@ namespace PDA.Tests
             UI.Call(example.panelje, "OnMouseMove", at);
             UI.Call(example.panelje, "OnMouseClick", at);
             Assert.Equal("总资产额：7,123.95元", clicked);
+            // panelList painted from a plain list as from the example's table
+            using (panelList list = new panelList { HeaderText = "心情", TextMember = "xinqingname", DataSource = new[] { new { xinqingname = "开心" } } })
+                list.DrawToBitmap(new Bitmap(120, 100), new Rectangle(0, 0, 120, 100));
         }
 
         [Fact]

@@ -32,8 +32,7 @@ namespace norneto
     {
         /// <summary>
         /// Set to true only inside GetDataSource, and only when the source is not IEnumerable.
-        /// Nothing resets it, so it stays true for every later paint, even after DataSource
-        /// changes.
+        /// Setting DataSource resets it, so the next paint decides it for the new source.
         /// </summary>
         private bool blnMultiTypeDataSource;
 
@@ -121,6 +120,7 @@ namespace norneto
                     throw new ArgumentException();
                 }
                 this._dataSource = value;
+                this.blnMultiTypeDataSource = false;
             }
         }
 
@@ -161,11 +161,12 @@ namespace norneto
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            g.DrawString(_headerText, this.Font, new SolidBrush(this.ForeColor),
+            SolidBrush brush = new SolidBrush(this.ForeColor);
+            g.DrawString(_headerText, this.Font, brush,
             new Point(2, 2));
             // The filter text is placed 80 px from the right edge and 30 px from the bottom.
             // Example: a 300×200 panel draws it at (220, 170).
-            g.DrawString(_filterText, this.Font, new SolidBrush(this.ForeColor),
+            g.DrawString(_filterText, this.Font, brush,
               new Point(this.Width - 80, this.Height - 30));
              IEnumerable _dataSourceEnum; 
             _dataSourceEnum= GetDataSource();
@@ -185,6 +186,8 @@ namespace norneto
                      {
                          if (!blnMultiTypeDataSource)
                          {
+                             // Reads four properties from i on: stop where fewer than four are left.
+                             if (i + 3 >= len) break;
                              PropertyDescriptor prop = props[i];
                              Object val = prop.GetValue(obj);
                              string strName = (String)((prop.Converter.ConvertTo(val, typeof(String))));//获取该属性的值
@@ -228,7 +231,7 @@ namespace norneto
                                          g.DrawImage(img, 1, y * 20, 20, 20);
                                      if (!string.IsNullOrEmpty(strTySMC))
                                          g.DrawString(strTySMC, this.Font,
-                                             new SolidBrush(this.ForeColor), new Point(20, y * 20));
+                                             brush, new Point(20, y * 20));
                                      
                                  }
                             }
@@ -238,6 +241,7 @@ namespace norneto
                      
                  }
              }
+            brush.Dispose();
 
         }
 
