@@ -222,16 +222,18 @@ namespace norneto
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
+            SolidBrush brush = new SolidBrush(this.ForeColor);
 
             //绘制欢迎语
             string kehu = Text.Length > 9 ? Text.Substring(0, 9) + "..." : Text;
             // Measured with the same string and font that are drawn below, so the clickable area
             // matches the visible greeting.
             yonghuRect = new Rectangle(zp1, g.MeasureString("尊敬的 " + kehu + " 您好", this.Font).ToSize());
-            g.DrawString("尊敬的 " + kehu + " 您好", this.Font, new SolidBrush(this.ForeColor), zp1);
+            g.DrawString("尊敬的 " + kehu + " 您好", this.Font, brush, zp1);
             //绘制会员级别
-            g.DrawString("会员级别：", this.Font, new SolidBrush(this.ForeColor), zp2);
+            g.DrawString("会员级别：", this.Font, brush, zp2);
             //绘制会员级别图片
+            vipRect = Rectangle.Empty;
             if (imgVip != null)
             {
                 vipRect = new Rectangle(zp3, Zimgsize);
@@ -249,10 +251,12 @@ namespace norneto
             // rectangle is measured with the bold underlined font actually used, so it follows
             // whichever text is shown.
             xfRect = new Rectangle(zp5, g.MeasureString(_zxf ? "加入会员" : "点击续费", myfnt).ToSize());
-            g.DrawString(_zxf ? "加入会员" : "点击续费", myfnt, new SolidBrush(this.ForeColor), zp5);
+            g.DrawString(_zxf ? "加入会员" : "点击续费", myfnt, brush, zp5);
             //绘制天数
             dayRect = new Rectangle(zp6, g.MeasureString(daytxt, this.Font).ToSize());
-            g.DrawString(daytxt, this.Font, new SolidBrush(this.ForeColor), zp6);
+            g.DrawString(daytxt, this.Font, brush, zp6);
+            brush.Dispose();
+            myfnt.Dispose();
         }
         /// <summary>
         /// Regions are tested in the order VIP, greeting, renewal, and the first match wins where
