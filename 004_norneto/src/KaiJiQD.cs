@@ -38,6 +38,7 @@ namespace norneto
                 }
                 catch { }
             }
+            software.Close();
         }
 
         /// <summary>
@@ -49,6 +50,7 @@ namespace norneto
             // A missing key or a null default value throws here, before the empty check below.
             RegistryKey getIEdefault = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
             string ieDefaultName = getIEdefault.GetValue("").ToString();
+            getIEdefault.Close();
             if (string.IsNullOrEmpty(ieDefaultName))
             {
                 MessageBox.Show("请设置默认浏览器!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
