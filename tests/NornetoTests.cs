@@ -47,12 +47,46 @@ namespace PDA.Tests
         {
             new Service().DownXinxi(name, TestData.Registered(name, name + "@163.com"));
             new xinxitongbu().CreatTongBu("update Userinfo set zsname='王五' where Username='" + name + "'");
+            // An upload that fails (a proxy on a closed loopback port) keeps the queue for the next login.
+            string config = Path.Combine(Application.StartupPath, "Config.xml"), net = "/configuration/appSettings/add[@key='Net";
+            XmlHelper.Update(config, net + "Address']", "value", "127.0.0.1");
+            XmlHelper.Update(config, net + "Port']", "value", "1");
+            XmlHelper.Update(config, net + "Type']", "value", "使用代理服务器");
+            try { Assert.ThrowsAny<System.Net.WebException>(() => new Service().UpUserUpateInfo(Application.StartupPath)); }
+            finally { XmlHelper.Update(config, net + "Type']", "value", "不使用代理"); }
+            Assert.Contains("王五", File.ReadAllText(Path.Combine(Application.StartupPath, "JMdatatongbu.xml")));
             Assert.True(new Service().UpUserUpateInfo(Application.StartupPath));
             Assert.Equal("王五", new Service().GetScalar("select zsname from Userinfo where Username='" + name + "'").ToString());
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(Application.StartupPath, "JMdatatongbu.xml"));
             Assert.Equal(0, doc.SelectNodes("JMdatatongbu/data").Count);
             Assert.False(new Service().UpUserUpateInfo(Application.StartupPath));
+        }
+
+        [Fact]
+        public void BackupCopyKeepsTheSourcesReadOnlyAndOverwritesTheCopy()
+        {
+            string from = Path.Combine(Path.GetTempPath(), "jm-copy-" + name), to = from + "-to";
+            string[] files = { Path.Combine(from, "a.txt"), Path.Combine(to, "a.txt") };
+            Directory.CreateDirectory(from);
+            Directory.CreateDirectory(to);
+            File.WriteAllText(files[0], "新");
+            File.WriteAllText(files[1], "旧");
+            foreach (string f in files)
+                File.SetAttributes(f, FileAttributes.ReadOnly);
+            try
+            {
+                CopyFiles.CopyFile(from, to);
+                Assert.Equal("新", File.ReadAllText(files[1]));
+                Assert.Equal(FileAttributes.ReadOnly, File.GetAttributes(files[0]) & FileAttributes.ReadOnly);
+            }
+            finally
+            {
+                foreach (string f in files)
+                    File.SetAttributes(f, FileAttributes.Normal);
+                Directory.Delete(from, true);
+                Directory.Delete(to, true);
+            }
         }
 
         [Fact]
