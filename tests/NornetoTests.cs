@@ -70,6 +70,13 @@ namespace PDA.Tests
             string folder = Environment.GetEnvironmentVariable("STANDIN_MAIL") ?? "/tmp/jm-mail";
             SendEmail.SendTEmail("me@163.com", "you@163.com", name, "正文", "smtp.163.com", 25, "me", jj.jiami("pw"), "");
             Assert.Contains(Directory.GetFiles(folder), f => File.ReadAllText(f).Contains(name) && File.ReadAllText(f).Contains("正文"));
+            // An attachment file is let go once the mail is sent, and a mail that cannot be sent says so.
+            string file = Path.Combine(Path.GetTempPath(), name + ".txt");
+            File.WriteAllText(file, "附件");
+            SendEmail.SendTEmail("me@163.com", "you@163.com", name, "正文", "smtp.163.com", 25, "me", jj.jiami("pw"), file + ",");
+            File.WriteAllText(file, "改过");
+            File.Delete(file);
+            Assert.ThrowsAny<Exception>(() => SendEmail.SendTEmail("me@163.com", "you@163.com", name, "正文", "127.0.0.1", 1, "me", jj.jiami("pw"), ""));
         }
 
         [Fact]

@@ -7,16 +7,19 @@ namespace norneto
 	public class SendEmail
 	{
         /// <summary>
-        /// server is the SMTP port, and epwd is decrypted before use. Every exception is swallowed,
-        /// so callers cannot tell whether the mail was sent.
+        /// server is the SMTP port, and epwd is decrypted before use. Any failure (host, login,
+        /// address, decryption) reaches the caller as an exception; the message, its attachment
+        /// files and the client are released either way.
         /// </summary>
         public static void SendTEmail(string fa, string shou, string sub, string body, string smtp, int server, string ename, string epwd,string fujian)
         {
+            MailMessage mm = null;
+            SmtpClient sc = null;
             try
             {
                 jiajiemi jm = new jiajiemi();
                 shou = shou.Trim();
-                MailMessage mm = new MailMessage();
+                mm = new MailMessage();
                 mm = new MailMessage(fa, shou);
                 mm.Subject = sub;
                 mm.Body = body;
@@ -35,11 +38,17 @@ namespace norneto
                     }
                 }
                 string pwd = jm.jiemi(epwd);
-                SmtpClient sc = new SmtpClient(smtp, server);
+                sc = new SmtpClient(smtp, server);
                 sc.Credentials = new NetworkCredential(ename, pwd);
                 sc.Send(mm);
             }
-            catch { }
+            finally
+            {
+                // Mono's MailMessage.Dispose leaves the attachments open, so they are closed first.
+                if (mm != null) mm.Attachments.Dispose();
+                if (mm != null) mm.Dispose();
+                if (sc != null) sc.Dispose();
+            }
         }
 
         /// <summary>
