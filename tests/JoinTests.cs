@@ -377,6 +377,35 @@ namespace PDA.Tests
             Assert.Equal("0002 000002", One("select group_concat(linkmanID) from linkman where shanchu='0'") + " " + One("select group_concat(kehuID) from kehu where shanchu='0'"));
             Assert.Equal("0004", One("select group_concat(accountID) from account"));
             Assert.Equal(new[] { "0004" }, example.jm_dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            // 债权债务 and 收支 (their module screens' grids): a row whose linked repayment cannot come off its account
+            // (零钱 holds 0) is kept with it, and the selected rows after it are still deleted.
+            Sql("insert into account(accountID,accountname,zhlx) values('0005','零钱','000001')");
+            Sql("insert into income(ID,account,szlx,jhlx,incomemoney,glID) values('r1','0005','000010','000015',50,'g2')");
+            Sql("insert into income(ID,account,szlx,jhlx,expensemoney,glID) values('d1','0004','000010','000013',50,'g2')");
+            Sql("insert into income(ID,account,szlx,jhlx,incomemoney,glID) values('r2','0005','000010','000015',50,'g3')");
+            Sql("insert into income(ID,account,szlx,expensemoney,glID) values('e1','0004','000008',10,'g3')");
+            Sql("insert into income(ID,account,szlx,expensemoney) values('e2','0004','000008',10)");
+            seen.Clear();
+            foreach (var kind in new[] { Tuple.Create(DRType.债权债务, "d1"), Tuple.Create(DRType.收支, "e1 e2") })
+            {
+                JMControls.JMDataGridView gv = new JMControls.JMDataGridView { AllowUserToAddRows = true };
+                foreach (string c in new[] { "Column1", "Column3", "Column4", "Column8" })
+                    gv.Columns.Add(c, c);
+                foreach (string id in kind.Item2.Split(' '))
+                    gv.Rows.Add(id, "他人向我借款", id, "支出");
+                seen.AddRange(UI.Windows(() => new Frm_TiShi(gv, kind.Item1).ShowDialog(), f =>
+                {
+                    if (f is Frm_TiShi)
+                        f.BeginInvoke((Action)delegate { UI.Click(f, "jm_btn_yes_Click"); });
+                    else if (UI.Get<string>(f, "msgbox_text").Contains("是否删除"))
+                        f.DialogResult = DialogResult.Yes;
+                    else
+                        return false;
+                    return true;
+                }));
+            }
+            Assert.Equal(new[] { "“零钱”账户余额不足无法删除！", "当前账户余额不足，无法删除！" }, seen);
+            Assert.Equal("d1 e1 r1 r2", One("select group_concat(ID,' ') from (select ID from income where ID<>'1' order by ID)"));
         }
 
         [Fact]

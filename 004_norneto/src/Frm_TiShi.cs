@@ -297,6 +297,7 @@ namespace norneto
                             {
                                 if (dt.Rows.Count > 0)
                                 {
+                                    bool buzu = false;
                                     for (int m = 0; m < dt.Rows.Count; m++)
                                     {
                                         if (dt.Rows[m]["DataZDMX_2.name"].ToString() == "我向他人借款")
@@ -352,7 +353,8 @@ namespace norneto
                                                     if (Convert.ToDecimal(acc_dt_1.Rows[0]["Overdraftlinit1"].ToString()) + Convert.ToDecimal(yu_e.ToString("N2")) < Convert.ToDecimal(dt.Rows[m]["incomemoney"].ToString()))
                                                     {
                                                         MessageBox.Show("当前账户余额不足，无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                        return;
+                                                        buzu = true;
+                                                        break;
                                                     }
                                                 }
                                                 else
@@ -360,7 +362,8 @@ namespace norneto
                                                     if (Convert.ToDecimal(yu_e.ToString("N2")) < Convert.ToDecimal(dt.Rows[m]["incomemoney"].ToString()))
                                                     {
                                                         MessageBox.Show("当前账户余额不足，无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                        return;
+                                                        buzu = true;
+                                                        break;
                                                     }
                                                 }
                                                 yu_e -= Convert.ToDecimal(dt.Rows[m]["incomemoney"].ToString());
@@ -374,7 +377,8 @@ namespace norneto
                                                     if (Convert.ToDecimal(acc_dt.Rows[0]["Overdraftlinit1"].ToString()) + Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) < Convert.ToDecimal(dt.Rows[m]["incomemoney"].ToString()))
                                                     {
                                                         MessageBox.Show("当前账户余额不足，无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                        return;
+                                                        buzu = true;
+                                                        break;
                                                     }
                                                 }
                                                 else
@@ -382,7 +386,8 @@ namespace norneto
                                                     if (Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) < Convert.ToDecimal(dt.Rows[m]["incomemoney"].ToString()))
                                                     {
                                                         MessageBox.Show("当前账户余额不足，无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                        return;
+                                                        buzu = true;
+                                                        break;
                                                     }
                                                 }
                                                 decimal yu_e1 = Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) - Convert.ToDecimal(dt.Rows[m]["incomemoney"].ToString());
@@ -398,6 +403,7 @@ namespace norneto
                                             }
                                         }
                                     }
+                                    if (buzu) continue;
                                 }
                             }
                         }
@@ -1004,6 +1010,7 @@ namespace norneto
                             {
                                 if (dt_zhaiquan.Rows.Count > 0)
                                 {
+                                    bool buzu = false;
                                     for (int j = 0; j < dt_zhaiquan.Rows.Count; j++)
                                     {
                                         if (dt_zhaiquan.Rows[j]["DataZDMX_1.name"].ToString() == "收入")
@@ -1053,7 +1060,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(acc_dt1.Rows[0]["Overdraftlinit1"].ToString()) + Convert.ToDecimal(yu_e.ToString("N2")) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt1.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     else
@@ -1061,7 +1069,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(yu_e.ToString("N2")) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt1.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     yu_e1 = Convert.ToDecimal(yu_e.ToString("N2")) - Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString());
@@ -1074,7 +1083,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(acc_dt.Rows[0]["Overdraftlinit1"].ToString()) + Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     else
@@ -1082,7 +1092,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     yu_e1 = Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) - Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString());
@@ -1152,7 +1163,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(acc_dt1.Rows[0]["Overdraftlinit1"].ToString()) + Convert.ToDecimal(yu_e.ToString("N2")) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt1.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     else
@@ -1160,7 +1172,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(yu_e.ToString("N2")) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt1.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     yu_e1 = Convert.ToDecimal(yu_e.ToString("N2")) - Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString());
@@ -1173,7 +1186,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(acc_dt.Rows[0]["Overdraftlinit1"].ToString()) + Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     else
@@ -1181,7 +1195,8 @@ namespace norneto
                                                         if (Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) < Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString()))
                                                         {
                                                             MessageBox.Show("“" + acc_dt.Rows[0]["account.accountname"] + "”账户余额不足无法删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                                            continue;
+                                                            buzu = true;
+                                                            break;
                                                         }
                                                     }
                                                     yu_e1 = Convert.ToDecimal(acc_dt.Rows[0]["Vurrentbalance1"].ToString()) - Convert.ToDecimal(dt_zhaiquan.Rows[j]["incomemoney"].ToString());
@@ -1198,6 +1213,7 @@ namespace norneto
                                             }
                                         }
                                     }
+                                    if (buzu) continue;
                                     lstrsql.Add("update income set glID='' where glID='" + glid + "'");
                                 }
                             }
