@@ -157,32 +157,31 @@ namespace norneto
                 return;
             }
 
-            Excel.Workbook wb = excelapp.Workbooks.Add(true);
-
-            #region 写第1个Sheet：方案
-            Excel.Worksheet ws1 = (Excel.Worksheet)wb.Worksheets[1];
-            // "@" makes every cell text, so Excel keeps strings such as "007" as they are.
-            ws1.Cells.NumberFormat = "@";
-            ws1.Name = "PDA";
-
-            // Filled into one array and written with a single Value2 assignment instead of one
-            // interop call per cell. Row 0 of dgvdt becomes the header row of the sheet.
-            object[,] objData = new object[dgvdt.Rows.Count, dgvdt.Columns.Count];
-            for (int i = 0; i < dgvdt.Rows.Count; i++)
-            {
-                for (int j = 0; j < dgvdt.Columns.Count; j++)
-                {
-                    objData[i, j] = dgvdt.Rows[i][j].ToString();
-                }
-            }
-
-            Excel.Range range1 = ws1.get_Range(excelapp.Cells[1, 1], excelapp.Cells[dgvdt.Rows.Count, dgvdt.Columns.Count]);
-            range1.Value2 = objData;
-            #endregion
-
-
             try
             {
+                Excel.Workbook wb = excelapp.Workbooks.Add(true);
+
+                #region 写第1个Sheet：方案
+                Excel.Worksheet ws1 = (Excel.Worksheet)wb.Worksheets[1];
+                // "@" makes every cell text, so Excel keeps strings such as "007" as they are.
+                ws1.Cells.NumberFormat = "@";
+                ws1.Name = "PDA";
+
+                // Filled into one array and written with a single Value2 assignment instead of one
+                // interop call per cell. Row 0 of dgvdt becomes the header row of the sheet.
+                object[,] objData = new object[dgvdt.Rows.Count, dgvdt.Columns.Count];
+                for (int i = 0; i < dgvdt.Rows.Count; i++)
+                {
+                    for (int j = 0; j < dgvdt.Columns.Count; j++)
+                    {
+                        objData[i, j] = dgvdt.Rows[i][j].ToString();
+                    }
+                }
+
+                Excel.Range range1 = ws1.get_Range(excelapp.Cells[1, 1], excelapp.Cells[dgvdt.Rows.Count, dgvdt.Columns.Count]);
+                range1.Value2 = objData;
+                #endregion
+
                 // Marking the workbook saved keeps Quit from prompting. SaveCopyAs writes the file
                 // without giving the workbook a path of its own.
                 wb.Saved = true;
