@@ -7,16 +7,15 @@ namespace norneto
     public class ImageAndByte
     {
         /// <summary>
-        /// Null input returns null instead of throwing.
+        /// Null input returns null instead of throwing. The stream stays open with the image, which
+        /// GDI+ reads from it for the image's whole life.
         /// </summary>
         public static Image byteArrayToImage(byte[] Bytes)
         {
             if (Bytes == null) return null;
-            using (MemoryStream ms = new MemoryStream(Bytes))
-            {
-                Image outputImg = Image.FromStream(ms);
-                return outputImg;
-            }
+            MemoryStream ms = new MemoryStream(Bytes);
+            Image outputImg = Image.FromStream(ms);
+            return outputImg;
         }
 
         /// <summary>
@@ -29,7 +28,7 @@ namespace norneto
                 MemoryStream ms = new MemoryStream();
                 byte[] imagedata = null;
                 img.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
-                imagedata = ms.GetBuffer();
+                imagedata = ms.ToArray();
                 return imagedata;
             }
             catch
