@@ -84,7 +84,11 @@ namespace norneto
         private void XinQingFill()
         {
             //清除所有显示区
-            panel2.Controls.Clear();
+            while (panel2.Controls.Count > 0)
+            {
+                ((PictureBox)panel2.Controls[0]).Image.Dispose();
+                panel2.Controls[0].Dispose();
+            }
             //实时获取数据
             xinqing = new dal.XinQing();
             // Icons are laid out in ID order.
@@ -172,7 +176,11 @@ namespace norneto
         private void TianQiFill()
         {
             //清除所有显示区
-            panel2.Controls.Clear();
+            while (panel2.Controls.Count > 0)
+            {
+                ((PictureBox)panel2.Controls[0]).Image.Dispose();
+                panel2.Controls[0].Dispose();
+            }
             //实时获取数据
             tianqi = new dal.TianQi();
             DataTable dt = tianqi.TianQiFill("*", "order by tianqiID");
@@ -302,7 +310,7 @@ namespace norneto
                 {
                     try
                     {
-                        jm_pb_xinqing.Image = Image.FromFile(ofd.FileName.ToString());
+                        jm_pb_xinqing.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd.FileName.ToString())));
                         jm_txt_path.Text = ofd.FileName.ToString();
                         // str[0] is the text before the first dot of the file name; "sun.day.png"
                         // gives "sun".
@@ -774,11 +782,12 @@ namespace norneto
         /// <param name="m"></param>
         protected override void WndProc(ref Message m)
         {
-            // Hit-test messages never reach the base handler. Only a result of 2 (HTCAPTION) is
-            // rewritten to 1 (HTCLIENT). Every other message is passed to the base handler as
+            // The base handler computes the hit-test result; only a result of 2 (HTCAPTION) is
+            // then rewritten to 1 (HTCLIENT). Every other message is passed to the base handler as
             // usual.
             if (m.Msg == WM_NCHITTEST)
             {
+                base.WndProc(ref m);
                 if (new IntPtr(2) == m.Result)
                 {
                     m.Result = new IntPtr(1);

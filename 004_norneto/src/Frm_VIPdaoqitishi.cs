@@ -47,9 +47,9 @@ namespace norneto
         {
             //设置窗体显示的位置
             Rectangle r = Screen.FromControl(this).WorkingArea;
-            // Places the popup at the bottom-right of the working area, e.g. a 1920x1040 area and
-            // a 300x200 form give (1620, 840).
-            Location = new Point(r.Width - Width, r.Height - Height);
+            // Places the popup at the bottom-right of the working area, e.g. a 1920x1040 area at
+            // (0, 0) and a 300x200 form give (1620, 840).
+            Location = new Point(r.Right - Width, r.Bottom - Height);
             VIPxinxi xinxin = new VIPxinxi();
             jiajiemi jia = new jiajiemi();
             // Stored values are encrypted and decrypted before use. An empty value counts as 0,
@@ -138,6 +138,7 @@ namespace norneto
         {
             FrmHuiYuanTeQuan dlg = new FrmHuiYuanTeQuan();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         void Fillvip()

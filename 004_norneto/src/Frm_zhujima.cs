@@ -225,6 +225,7 @@ namespace norneto
                         Frm_pinyinxuanze pyxz = new Frm_pinyinxuanze(py, txt + " 【" + arrChar[i].ToString() + "】");
                         pyxz.ShowDialog();
                         re = re + pyxz.qp;
+                        pyxz.Dispose();
                     }
                     else
                     {

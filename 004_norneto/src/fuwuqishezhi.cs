@@ -130,6 +130,10 @@ namespace norneto
             {
                 dal.duankouDAL dk = new dal.duankouDAL();
                 dk.deletedk(sb.ToString().TrimEnd(','));
+                // The edit boxes may hold a deleted server, so a fresh row click is needed to edit.
+                jm_txt_id.Text = "";
+                jm_txt_smtp.Text = "";
+                jm_txt_duankou.Text = "";
                 //刷新一次邮件页面
                 if (this.ClickDelete != null)
                     ClickDelete();
