@@ -69,8 +69,8 @@ namespace norneto
                 //设置为1 则使用 sendusername 和 sendpassword 作身份验证 默认为0，身份验证被忽略。
                  mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", "1");
                //发送服务器身份验证用户名。
-                 mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", "YOUR_SMTP_USERNAME");
-                 mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", "YOUR_SMTP_PASSWORD");
+                 mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='CopyUser']", "value"));
+                 mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='CopyPass']", "value"));
 
                  // SmtpServer is static and applies to every later SmtpMail.Send in the process.
                  System.Web.Mail.SmtpMail.SmtpServer = "smtp.163.com";
