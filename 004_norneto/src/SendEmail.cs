@@ -45,8 +45,11 @@ namespace norneto
             finally
             {
                 // Mono's MailMessage.Dispose leaves the attachments open, so they are closed first.
-                if (mm != null) mm.Attachments.Dispose();
-                if (mm != null) mm.Dispose();
+                if (mm != null)
+                {
+                    mm.Attachments.Dispose();
+                    mm.Dispose();
+                }
                 if (sc != null) sc.Dispose();
             }
         }
