@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PDA.Tests
 {
-    // The shared part 004_norneto: the first login's download, the sync queue, passwords, mail and skins.
+    // The shared part norneto: the first login's download, the sync queue, passwords, mail and skins.
     public class NornetoTests
     {
         readonly string name = "n" + Guid.NewGuid().ToString("N").Substring(0, 10);
