@@ -66,7 +66,7 @@ namespace qd
             }
 
             //发送邮件
-            string shoujianren =  "sender@mail.example";
+            string fajianren =  "sender@mail.example";
             //邮箱
             string youxiang = jm_txt_youxiang.Text.Trim();
             //邮件标题
@@ -89,7 +89,7 @@ namespace qd
             
             try
             {
-                norneto.SendEmail.SendTEmail(shoujianren, youxiang,youjianbiaoti,youjiannei,fuwuqi,port,zhanghao,jm.jiami(mima),fujian);
+                norneto.SendEmail.SendTEmail(fajianren, youxiang,youjianbiaoti,youjiannei,fuwuqi,port,zhanghao,jm.jiami(mima),fujian);
                 MessageBox.Show("发送成功,请注意查收！");
                 Close();
             }
