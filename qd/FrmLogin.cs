@@ -314,7 +314,7 @@ namespace qd
             {
                 try
                 {
-                    norneto.SendEmail.SendTEmail("statsender@mailbox.example", " statreceiver@mailbox.example", "活跃用户统计表", hy, "smtp.163.com", 25, RedXml("StatUser"), jj.jiami(RedXml("StatPass")), "");
+                    norneto.SendEmail.SendTEmail("statsender@mailbox.example", " statreceiver@mailbox.example", "活跃用户统计表", hy, "smtp.163.com", 25, ReadXml("StatUser"), jj.jiami(ReadXml("StatPass")), "");
                     norneto.RiZhiGuanLi.Deletehy();
                 }
                 catch { }
@@ -369,7 +369,7 @@ namespace qd
         /// </summary>
         /// <param name="name"></param>
         /// <returns></returns>
-        private string RedXml(string name)
+        private string ReadXml(string name)
         {
             return norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml",
                 "/configuration/appSettings/add[@key='" + name + "']", "value");
@@ -487,8 +487,8 @@ namespace qd
 
                 this.backgroundWorker1.ReportProgress(0, "自动登录");
                 norneto.jiajiemi jmJj = new norneto.jiajiemi();
-                string yoNa = jmJj.jiemi(RedXml("User"));
-                string yoPw = RedXml("Pass");
+                string yoNa = jmJj.jiemi(ReadXml("User"));
+                string yoPw = ReadXml("Pass");
                 string coun = user.GetName("count(*)", "where YongName='" + yoNa.Replace("'", "''") + "'");
                 if (Convert.ToInt32(coun) > 0)
                 {
