@@ -43,9 +43,9 @@ namespace qd
                 jm_pb_logo.Image = Properties.Resources.nvxinglogo;
             }
             string onePath = System.IO.Path.Combine(Application.StartupPath, "JMSkins", skin, "Login.jpg");
-            System.Drawing.Image backgroundimge = Image.FromFile(onePath);
-            this.Size = backgroundimge.Size;
-            this.BackgroundImage = backgroundimge;
+            System.Drawing.Image backgroundimage = Image.FromFile(onePath);
+            this.Size = backgroundimage.Size;
+            this.BackgroundImage = backgroundimage;
             btnHFDate.Visible = true;
             label5.Visible = false;
             label6.Visible = false;
