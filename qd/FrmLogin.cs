@@ -585,15 +585,15 @@ namespace qd
         /// <param name="e"></param>
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            string[] entry = (string[])e.Argument;//界面线程取得的账号、密码
-            if (entry[0] == "")
+            string[] account = (string[])e.Argument;//界面线程取得的账号、密码
+            if (account[0] == "")
             {
                 MessageBox.Show("账号不能为空", "提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 this.backgroundWorker2.ReportProgress(2);
                 return;
             }
-            if (entry[1] == "")
+            if (account[1] == "")
             {
                 MessageBox.Show("密码不能为空", "提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
@@ -602,14 +602,14 @@ namespace qd
             }
 
             //验证账户名,密码是否合法
-            if (!this.CheckLen(entry[0], 4, 20))
+            if (!this.CheckLen(account[0], 4, 20))
             {
                 MessageBox.Show("账号长度必须在4~20个字符范围中!", "提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 this.backgroundWorker2.ReportProgress(4);
                 return;
             }
-            if (!this.CheckLen(entry[1], 6, 20))
+            if (!this.CheckLen(account[1], 6, 20))
             {
                 MessageBox.Show("密码长度必须在6~20个字符范围中!", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -618,8 +618,8 @@ namespace qd
             }
             this.backgroundWorker2.ReportProgress(0);
 
-            string yonghuName = entry[0];
-            string yonghuPwd = new norneto.jiajiemi().jiami(entry[1]);
+            string yonghuName = account[0];
+            string yonghuPwd = new norneto.jiajiemi().jiami(account[1]);
 
             dal.DebugFoldClass.Userid = new dal.User().GetName("bianhao", " where pdadmin='1'");
 
