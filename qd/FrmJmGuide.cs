@@ -86,7 +86,7 @@ namespace qd
                 jm_dgv.Focus();
                 stopedit(jm_dgv);
                 RightKey_shezhi r4k = new RightKey_shezhi();
-                r4k.MenueClike += new RightKey_shezhi.ClikeEventHandel(RightKey_shezhi_MenueClike);
+                r4k.MenuClick += new RightKey_shezhi.ClickEventHandler(RightKey_shezhi_MenuClick);
                 r4k.Stype = JMControls.ShowType.MouseClick;
                 Screen Screen_Primary = System.Windows.Forms.Screen.PrimaryScreen;
                 int wx = Control.MousePosition.X + 5;
@@ -103,7 +103,7 @@ namespace qd
             }
         }
 
-        private void RightKey_shezhi_MenueClike(string labname)
+        private void RightKey_shezhi_MenuClick(string labname)
         {
             switch (labname)
             {

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace qd
 {
     /// <summary>
-    /// 右键菜单：新增(tlsp_add)、删除(tlsp_delete)，以 MenueClike 回报所点项，失去焦点即关闭
+    /// 右键菜单：新增(tlsp_add)、删除(tlsp_delete)，以 MenuClick 回报所点项，失去焦点即关闭
     /// </summary>
     public class RightKey_shezhi : Form
     {
-        public delegate void ClikeEventHandel(string labname);
-        public event ClikeEventHandel MenueClike;
+        public delegate void ClickEventHandler(string labname);
+        public event ClickEventHandler MenuClick;
         public JMControls.ShowType Stype { get; set; }
 
         public RightKey_shezhi()
@@ -35,8 +35,8 @@ namespace qd
             l.Click += delegate
             {
                 Close();
-                if (MenueClike != null)
-                    MenueClike(name);
+                if (MenuClick != null)
+                    MenuClick(name);
             };
             Controls.Add(l);
         }

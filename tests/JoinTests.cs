@@ -295,7 +295,7 @@ namespace PDA.Tests
                 Button next = UI.Get<Button>(step, "next");
                 next.PerformClick();
                 DataGridView grid = UI.Get<DataGridView>(f, "jm_dgv");
-                UI.Call(f, "RightKey_shezhi_MenueClike", "tlsp_add");
+                UI.Call(f, "RightKey_shezhi_MenuClick", "tlsp_add");
                 Type(grid, 0, "zsname", "张");
                 Type(grid, 0, "zsname", "张小明");
                 Type(grid, 0, "Age", "八");
@@ -303,12 +303,12 @@ namespace PDA.Tests
                 grid.Rows[0].Cells["homeShengRi"].Value = null;
                 Type(grid, 0, "Age", "9");
                 grid.Rows[0].Cells["homeShengRi"].Value = DateTime.Today.ToString("yyyy-MM-dd");
-                UI.Call(f, "RightKey_shezhi_MenueClike", "tlsp_add");
+                UI.Call(f, "RightKey_shezhi_MenuClick", "tlsp_add");
                 Type(grid, 1, "zsname", "张小明");
                 Type(grid, 1, "zsname", "李小红");
                 Assert.Equal("张小明 8|李小红 ", One(members));
                 Pick(grid, 1);
-                UI.Call(f, "RightKey_shezhi_MenueClike", "tlsp_delete");
+                UI.Call(f, "RightKey_shezhi_MenuClick", "tlsp_delete");
                 Assert.Equal("张小明 8", One(members));
                 next.PerformClick();
                 Assert.Equal(2, step.Selectindex);
