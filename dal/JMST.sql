@@ -1,4 +1,4 @@
--- The local database JMST.JM (on Windows an Access file; here SQLite, reached through the Jet stand-in).
+-- The local database JMST.JM (on Windows an Access file; here SQLite, reached through stubs/JetEngine.cs).
 -- The build runs: sqlite3 bin/JMST.JM < dal/JMST.sql
 -- Columns are named as the code writes them; dates are text; money the code sums or compares is REAL.
 
