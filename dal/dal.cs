@@ -804,10 +804,10 @@ namespace dal
 					txt = "日程任务";
                     value = "taskID as rid,taskName as RecycleName,'日程任务' as Recycleleixing,shanchu as RecycleDate from task";
 				}
-				DataRow tsql = dt.NewRow();
-				tsql["txt"] = txt;
-				tsql["value"] = value;
-				dt.Rows.Add(tsql);
+				DataRow row = dt.NewRow();
+				row["txt"] = txt;
+				row["value"] = value;
+				dt.Rows.Add(row);
 			}
 			return dt;
 		}
