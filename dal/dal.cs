@@ -40,9 +40,9 @@ namespace dal
 		}
 		public string SelectEmail(string liename,string where)
 		{
-			object a = idb.GetScalar("select " + liename + " from mail "+ where);
+			object obj = idb.GetScalar("select " + liename + " from mail "+ where);
 			string str = "";
-			if (a != null) str = a.ToString();
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 		public string GetID(string where)
@@ -97,9 +97,9 @@ namespace dal
 		}
 		public string selectzs(string liename, string and)
 		{
-			object a = idb.GetScalar("select " + liename + " from LoreManage where shanchu='0' " + and);
+			object obj = idb.GetScalar("select " + liename + " from LoreManage where shanchu='0' " + and);
 			string str = "";
-			if (a != null) str = a.ToString();
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 		public string autoid()
@@ -177,9 +177,9 @@ namespace dal
 	{
 		public string selectzd(string liename, string where)
 		{
-			object a = idb.GetScalar("select " + liename + " from DataZD " + where);
+			object obj = idb.GetScalar("select " + liename + " from DataZD " + where);
 			string str = "";
-			if (a != null) str = a.ToString();
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 
@@ -204,9 +204,9 @@ namespace dal
 		}
 		public string selectstr(string sql)
 		{
-			object title = idb.GetScalar(sql);
+			object obj = idb.GetScalar(sql);
 			string str = "";
-			if (title != null) str = title.ToString();
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 		public DataTable selectdt(string sql)
@@ -600,8 +600,8 @@ namespace dal
 		}
 		public string selectsjzd(string liename,string where)
 		{
-			object a=idb.GetScalar("select " + liename + " from DataSJZDMX "+where); string str = "";
-			if (a != null) str = a.ToString();
+			object obj=idb.GetScalar("select " + liename + " from DataSJZDMX "+where); string str = "";
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 		public DataTable selectsjzd(string where)
@@ -637,9 +637,9 @@ namespace dal
 
 		public string ynzhanyong(string liename,string where)
 		{
-			object a = idb.GetScalar("select "+liename+" from View_zysjzd " + where);
+			object obj = idb.GetScalar("select "+liename+" from View_zysjzd " + where);
 			string str = "";
-			if (a != null) str = a.ToString();
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 
@@ -844,8 +844,8 @@ namespace dal
 		}
 		public string selectjr(string liename,string where)
 		{
-			object a = idb.GetScalar("select " + liename + " from jieriwenhouyu "+where); string str = "";
-			if (a != null) str = a.ToString();
+			object obj = idb.GetScalar("select " + liename + " from jieriwenhouyu "+where); string str = "";
+			if (obj != null) str = obj.ToString();
 			return str;
 		}
 		public string autoid()
