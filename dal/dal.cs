@@ -626,9 +626,9 @@ namespace dal
 		{
 			idb.Update("update DataSJZDMX set "+name+" where mxID='" + SqlText.Esc(mxID) + "'");
 		}
-		public void updateMRZ(string mxID, string name)
+		public void updateMRZ(string mrz, string mxName)
 		{
-			idb.Update("update DataSJZDMX set mrz='" + SqlText.Esc(name) + "' where name='" + SqlText.Esc(mxID) + "'");
+			idb.Update("update DataSJZDMX set mrz='" + SqlText.Esc(mrz) + "' where name='" + SqlText.Esc(mxName) + "'");
 		}
 		public void deletesjzd(string sql)
 		{
