@@ -19,13 +19,13 @@ namespace dal
             {
                 strsql = strsql + " where " + where;                
             }
-            object expr = idb.GetScalar(strsql);
-            string nvc2 = "";
-            if (expr != null)
+            object obj = idb.GetScalar(strsql);
+            string name = "";
+            if (obj != null)
             {
-                nvc2 = expr.ToString();
+                name = obj.ToString();
             }
-            return nvc2;
+            return name;
         }
 
         /// <summary>
