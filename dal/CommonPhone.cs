@@ -9,14 +9,14 @@ namespace dal
         public string autoid()
         {
             string bianhao;
-            object w = idb.GetScalar("select max(CommonPhoneID) from CommonPhone");
-            if (w == null)
+            object obj = idb.GetScalar("select max(CommonPhoneID) from CommonPhone");
+            if (obj == null)
             {
                 bianhao = "000001";
             }
             else
             {
-                bianhao = (Convert.ToInt64(w) + 1).ToString().PadLeft(6, '0');
+                bianhao = (Convert.ToInt64(obj) + 1).ToString().PadLeft(6, '0');
             }
             return bianhao;
         }
