@@ -20,10 +20,10 @@ namespace dal
 
         public string Get_Maxid(string tid)
         {
-            string strsiq = "select max(OrderID) from TaskDeal";
+            string strsql = "select max(OrderID) from TaskDeal";
             if (!string.IsNullOrEmpty(tid))
-                strsiq += " where TaskID='" + SafeSql(tid) + "'";
-            object obname = idb.GetScalar(strsiq);
+                strsql += " where TaskID='" + SafeSql(tid) + "'";
+            object obname = idb.GetScalar(strsql);
             string name = "";
             if (obname != null)
                 name = tid + (Convert.ToInt32(obname.ToString().Substring(12)) + 1).ToString("00");
