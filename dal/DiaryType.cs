@@ -11,11 +11,11 @@ namespace dal
         public string AutoID()
         {
             string s = "";
-            object oj;
-            oj = idb.GetScalar("select max(DiaryID) from DiaryType where DiaryID<>'99'");
-            if (oj != null)
+            object obj;
+            obj = idb.GetScalar("select max(DiaryID) from DiaryType where DiaryID<>'99'");
+            if (obj != null)
             {
-                s = oj.ToString();
+                s = obj.ToString();
             }
             if (s == "") {
                 s="01";
@@ -44,11 +44,11 @@ namespace dal
         public string DiaryTypeSelect(string Zid, string where)
         {
             string s = "";
-            object oj;
-            oj = idb.GetScalar("select " + Zid + " from DiaryType " + where);
-            if (oj != null)
+            object obj;
+            obj = idb.GetScalar("select " + Zid + " from DiaryType " + where);
+            if (obj != null)
             {
-                s = oj.ToString();
+                s = obj.ToString();
             }
             return s;
         }
