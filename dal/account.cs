@@ -33,10 +33,10 @@ namespace dal
         /// </summary>
         public string AccountYuE(string zid, string where)
         {
-            string a = "0.00";
+            string str = "0.00";
             object obj = idb.GetScalar("select " + zid + " from (select *, Vurrentbalance1 AS YE from account) AS account LEFT JOIN DataZDMX ON account.zhlx = DataZDMX.mxID " + where);
-            if (obj != null) a = Convert.ToDecimal(obj).ToString("N2");
-            return a;
+            if (obj != null) str = Convert.ToDecimal(obj).ToString("N2");
+            return str;
         }
 
         public int AccountDelete(string sql)

@@ -52,29 +52,29 @@ namespace dal
         //字符串
         public string AssetsSum(string zid, string where)
         {
-            string a = "0.00";
+            string str = "0.00";
 
 
             object obj = idb.GetScalar("select sum(" + zid + ") from View_AssetsDengJiCX " + where);
             if (obj != null)
             {
-                a = Convert.ToDecimal(obj.ToString()).ToString("N2");
+                str = Convert.ToDecimal(obj.ToString()).ToString("N2");
             }
-            return a;
+            return str;
         }
 
         //字符串
         public string AssetsGet(string zid, string where)
         {
-            string a = "";
+            string str = "";
 
 
             object obj = idb.GetScalar("select " + zid + " from View_AssetsDengJiCX " + where);
             if (obj != null)
             {
-                a = obj.ToString();
+                str = obj.ToString();
             }
-            return a;
+            return str;
         }
 
 

@@ -26,10 +26,10 @@ namespace dal
         public string selectsz(string liename, string where)
         {
             object obj = idb.GetScalar("select "+liename+" from bankaccount "+where);
-            string a = "";
+            string str = "";
             if (obj != null)
-                a = obj.ToString();
-            return a;
+                str = obj.ToString();
+            return str;
         }
 
         public string autoid()

@@ -44,15 +44,15 @@ namespace dal
         //字符串
         public string BudgetGet(string zid, string where)
         {
-            string a = "";
+            string str = "";
 
            
             object obj = idb.GetScalar("select " + zid + " from View_BudgetCX " + where);
             if (obj != null)
             {
-                a = Convert.ToDecimal(obj.ToString()).ToString("N2");
+                str = Convert.ToDecimal(obj.ToString()).ToString("N2");
             }
-            return a;
+            return str;
 
 
         }

@@ -45,10 +45,10 @@ namespace dal
         /// </summary>
         public string IncomeGetbwb(string zid, string where)
         {
-            string a = "0.00";
+            string str = "0.00";
             object obj = idb.GetScalar("select " + zid + " from " + CX + where);
-            if (obj != null) a = Convert.ToDecimal(obj).ToString("N2");
-            return a;
+            if (obj != null) str = Convert.ToDecimal(obj).ToString("N2");
+            return str;
         }
     }
 }

@@ -20,10 +20,10 @@ namespace dal
                 sql += " where " + where;
             }
             object obj = idb.GetScalar(sql);
-            string a = "";
+            string str = "";
             if (obj != null)
-                a = obj.ToString();
-            return a;
+                str = obj.ToString();
+            return str;
         }
         /// <summary>
         /// 查询取得到期要提醒的数据
@@ -64,10 +64,10 @@ namespace dal
         public string selectlxr(string liename, string and)
         {
             object obj = idb.GetScalar("select " + liename + " from linkman where shanchu='0' " + and);
-            string tsr = "";
+            string str = "";
             if (obj != null)
-                tsr = obj.ToString();
-            return tsr;
+                str = obj.ToString();
+            return str;
         }
 
         public string autoid()
