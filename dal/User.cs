@@ -70,7 +70,7 @@ namespace dal
                 byte[] byData = new byte[fs.Length];
                 fs.Read(byData, 0, byData.Length);
                 fs.Close();
-                OleDbParameter paraPhoto = new OleDbParameter("@photo", (object)byData);
+                OleDbParameter paraPhoto = new OleDbParameter("@photo", byData);
                 paraPhoto.Value = byData;
 
                 Hashtable hashtable = new Hashtable();
@@ -91,7 +91,7 @@ namespace dal
 
         private static OleDbParameter Param(string name, string value)
         {
-            return new OleDbParameter(name, (object)(value ?? ""));
+            return new OleDbParameter(name, value ?? "");
         }
         //添加
         public void insertus(string bianhao, string yongname, string zsname, string denglupwd, string gjmm, string mmwt, string wtda, string srsp, string sssf, string xingbie, string Industries, string Duties,string qudao,string AlterDate)
@@ -146,7 +146,7 @@ namespace dal
                 byte[] byData = new byte[fs.Length];
                 fs.Read(byData, 0, byData.Length);
                 fs.Close();
-                OleDbParameter paraPhoto = new OleDbParameter("@photo", (object)byData);
+                OleDbParameter paraPhoto = new OleDbParameter("@photo", byData);
                 paraPhoto.Value = byData;
 
                 Hashtable hashtable = new Hashtable();

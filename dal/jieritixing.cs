@@ -57,7 +57,7 @@ namespace dal
 
         private static OleDbParameter Param(string name, string value)
         {
-            return new OleDbParameter(name, (object)(value ?? ""));
+            return new OleDbParameter(name, value ?? "");
         }
         /// <summary>
         /// 只更新一个字段,如备注，事由，调用参数格式为 rqshiyou='XXXXX'

@@ -92,7 +92,7 @@ namespace dal
                 byte[] byData = new byte[fs.Length];
                 fs.Read(byData, 0, byData.Length);
                 fs.Close();
-                OleDbParameter paraPhoto = new OleDbParameter("@photo", (object)byData);
+                OleDbParameter paraPhoto = new OleDbParameter("@photo", byData);
                 paraPhoto.Value = byData;
 
                 Hashtable hashtable = new Hashtable();
@@ -112,7 +112,7 @@ namespace dal
                 byte[] byData = new byte[fs.Length];
                 fs.Read(byData, 0, byData.Length);
                 fs.Close();
-                OleDbParameter paraPhoto = new OleDbParameter("@photo", (object)byData);
+                OleDbParameter paraPhoto = new OleDbParameter("@photo", byData);
                 paraPhoto.Value = byData;
 
                 Hashtable hashtable = new Hashtable();

@@ -34,7 +34,7 @@ namespace dal
                 str = " and visi<>'1'";
             }
             DataTable dt = idb.Select("select * from shouzhitype where typeID like '" + zhi + str + " order by typeID");
-            string id = zhi.Split('%')[0].ToString();
+            string id = zhi.Split('%')[0];
             TreeNode trDa = new TreeNode();
             trDa.Tag = dt.Rows[0]["typeID"].ToString();
             trDa.Text = dt.Rows[0][1].ToString();
@@ -168,7 +168,7 @@ namespace dal
             }
             else
             {
-                strId = id + "1".ToString().PadLeft(len - id.Length, '0');
+                strId = id + "1".PadLeft(len - id.Length, '0');
             }
             return strId;
         }
