@@ -72,7 +72,7 @@ namespace dal
         /// <summary>
         ///日程分类删除
         /// </summary>
-        public int DiraryTypeDelete(string tsql)
+        public int DiaryTypeDelete(string tsql)
         {
             return idb.Delete(tsql);
         }

@@ -26,7 +26,7 @@ namespace dal
             return idb.Select("select * from MenuCoding");
         }
 
-        public List<int> GetLenth()
+        public List<int> GetLength()
         {
             DataTable dt = idb.Select("select * from MenuCoding");
             List<int> _lst = new List<int>();
