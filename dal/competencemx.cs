@@ -7,7 +7,7 @@ namespace dal
     {
         DbHeapPer.IDBHelper idb = DbHeapPer.DbHelPerFactory.GetSqlControl();
 
-        public bool GetScalr(string userid, string name)
+        public bool HasGongneng(string userid, string name)
         {
             foreach (System.Data.DataRow row in idb.Select("select bianhao,gongneng from competencemx").Rows)
                 if (row["bianhao"].ToString() == userid && row["gongneng"].ToString() == name) return true;

@@ -20,7 +20,7 @@ namespace norneto
             }
             else
             {
-                return new dal.competencemx().GetScalr(dal.DebugFoldClass.Userid, name);
+                return new dal.competencemx().HasGongneng(dal.DebugFoldClass.Userid, name);
             }
         }
         /// <summary>
