@@ -96,12 +96,12 @@ namespace PDA
             {
                 // Keeps the last path segment, e.g. C:\App\JMSkins\Blue gives Blue.
                 string m = Path.GetFileName(ss);
-                AddMenue(m);
+                AddMenu(m);
                 i++;
             }
         }
 
-        private void AddMenue(string name)
+        private void AddMenu(string name)
         {
             ToolStripMenuItem MenuItem = new ToolStripMenuItem();
             // Every item gets the same Name, so tsp_Click tells items apart by Text, which is the
@@ -111,7 +111,7 @@ namespace PDA
             MenuItem.Click += new System.EventHandler(tsp_Click);
             contextMenuStrip2.Items.Add(MenuItem);
         }
-        private string RedXml(string name)
+        private string ReadXml(string name)
         {
             return XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='" + name + "']", "value");
         }
