@@ -91,13 +91,11 @@ namespace PDA
             // Each subfolder of JMSkins becomes one menu item. GetDirectories throws if the folder
             // is missing.
             string[] str = Directory.GetDirectories(Path.Combine(Application.StartupPath, "JMSkins"));
-            int i = 1;
             foreach (string ss in str)
             {
                 // Keeps the last path segment, e.g. C:\App\JMSkins\Blue gives Blue.
                 string m = Path.GetFileName(ss);
                 AddMenu(m);
-                i++;
             }
         }
 
