@@ -502,7 +502,7 @@ namespace PDA
                     string url = service.GetUrl("", false, false);
                     // The GetUrl result is used as a plain prefix, e.g. nID 42 gives
                     // <url>news/42.html.
-                    string newsUrl = url.ToString() + "news/" + dt.Rows[0]["nID"].ToString() + ".html";
+                    string newsUrl = url + "news/" + dt.Rows[0]["nID"].ToString() + ".html";
                     string nDate = Convert.ToDateTime(dt.Rows[0]["nDate"]).ToString("yyyy-MM-dd HH:mm:ss");
                     // The title is recorded before display, so a failed display does not repeat
                     // the item later.
