@@ -79,12 +79,12 @@ namespace PDA
                 MenuPath mp = new MenuPath();
 
                 string knowlore = mp.selectmp("MPHlore");//获取知识
-                string hillock = mp.selectmp("MPHappendix");//获取附录
+                string appendix = mp.selectmp("MPHappendix");//获取附录
 
                 // Keeps only the last folder name, e.g. D:\x\Lore is copied to
                 // <backup>\JMDATA\Lore.
                 norneto.CopyFiles.CopyFile(knowlore, System.IO.Path.Combine(mlbf, System.IO.Path.GetFileName(knowlore)));
-                norneto.CopyFiles.CopyFile(hillock, System.IO.Path.Combine(mlbf, System.IO.Path.GetFileName(hillock)));
+                norneto.CopyFiles.CopyFile(appendix, System.IO.Path.Combine(mlbf, System.IO.Path.GetFileName(appendix)));
 
 
                 #endregion
