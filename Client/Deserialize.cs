@@ -16,9 +16,7 @@ namespace Client
 
             XmlSerializer xmldes = new XmlSerializer(typeof(DataTable));
 
-            DataTable dt = xmldes.Deserialize(Xmlrdr) as DataTable;
-
-            return dt;
+            return xmldes.Deserialize(Xmlrdr) as DataTable;
         }
     }
 }
