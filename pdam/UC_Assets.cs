@@ -39,7 +39,7 @@ namespace pdam
 				//债权金额=债权类型的(支出-收入)
 				string ZQzt = incomed.IncomeQiuHebwb("ZC-SR", "where DataZDMX_1.name='债权'");
 				//本月资产合计=现金+银行+固定+债权
-				string byzcAll = Convert.ToDecimal(Convert.ToDecimal(sqlxjqc) + Convert.ToDecimal(sqlyhhqrq) + Convert.ToDecimal(gdzcye) + Convert.ToDecimal(ZQzt)).ToString("N2");
+				string byzcAll = (Convert.ToDecimal(sqlxjqc) + Convert.ToDecimal(sqlyhhqrq) + Convert.ToDecimal(gdzcye) + Convert.ToDecimal(ZQzt)).ToString("N2");
 				//债务金额=债务类型的(收入-支出)
 				string debtAll = incomed.IncomeQiuHebwb("SR-ZC", "where DataZDMX_1.name='债务'");
 				//查询余额小于0的信用卡账户=账户表中类型为信用卡账户并且金额为负数
@@ -54,7 +54,7 @@ namespace pdam
 				jm_lb_JingZC.Text = jingzcAll;
 				//本周时间段
 				int weekDayIndex;
-				if ((int)DateTime.Now.DayOfWeek == 0)
+				if (DateTime.Now.DayOfWeek == DayOfWeek.Sunday)
 					weekDayIndex = 6;
 				else
 					weekDayIndex = (int)DateTime.Now.DayOfWeek - 1;
