@@ -91,17 +91,15 @@ namespace PDA
             // Each subfolder of JMSkins becomes one menu item. GetDirectories throws if the folder
             // is missing.
             string[] str = Directory.GetDirectories(Path.Combine(Application.StartupPath, "JMSkins"));
-            int i = 1;
             foreach (string ss in str)
             {
                 // Keeps the last path segment, e.g. C:\App\JMSkins\Blue gives Blue.
                 string m = Path.GetFileName(ss);
-                AddMenue(m);
-                i++;
+                AddMenu(m);
             }
         }
 
-        private void AddMenue(string name)
+        private void AddMenu(string name)
         {
             ToolStripMenuItem MenuItem = new ToolStripMenuItem();
             // Every item gets the same Name, so tsp_Click tells items apart by Text, which is the
@@ -111,7 +109,7 @@ namespace PDA
             MenuItem.Click += new System.EventHandler(tsp_Click);
             contextMenuStrip2.Items.Add(MenuItem);
         }
-        private string RedXml(string name)
+        private string ReadXml(string name)
         {
             return XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='" + name + "']", "value");
         }
@@ -504,7 +502,7 @@ namespace PDA
                     string url = service.GetUrl("", false, false);
                     // The GetUrl result is used as a plain prefix, e.g. nID 42 gives
                     // <url>news/42.html.
-                    string newsUrl = url.ToString() + "news/" + dt.Rows[0]["nID"].ToString() + ".html";
+                    string newsUrl = url + "news/" + dt.Rows[0]["nID"].ToString() + ".html";
                     string nDate = Convert.ToDateTime(dt.Rows[0]["nDate"]).ToString("yyyy-MM-dd HH:mm:ss");
                     // The title is recorded before display, so a failed display does not repeat
                     // the item later.
