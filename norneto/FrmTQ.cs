@@ -66,8 +66,7 @@ namespace norneto
 
         private void xianshi(string tsql)
         {
-            TQSelect tQSelect = new TQSelect();
-            jm_dgv_TQ.DataSource = tQSelect.WLDW(tsql);
+            jm_dgv_TQ.DataSource = new TQSelect().WLDW(tsql);
         }
 
         private void jm_tsbtn_tiqu_Click(object sender, EventArgs e)
@@ -88,34 +87,34 @@ namespace norneto
 
         private void jm_tsbtn_OK_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string sql = "";
             if (!(jm_txt_Select.Text.Trim() == ""))
             {
                 string keyword = jm_txt_Select.Text.Replace("'", "''");
                 string tsql = this.tsql;
-                int num = this.tsql.IndexOf("order by");
-                if (num > 0)
+                int orderByAt = this.tsql.IndexOf("order by");
+                if (orderByAt > 0)
                 {
-                    tsql = this.tsql.Substring(0, num);
+                    tsql = this.tsql.Substring(0, orderByAt);
                 }
                 if (tsql.IndexOf("where") > 0)
                 {
-                    int num2 = tsql.IndexOf("where");
-                    string text2 = tsql.Substring(0, num2 + 6);
-                    string text3 = tsql.Substring(num2 + 6);
-                    tsql = text2 + zhiduan + " like '" + keyword + "%' and " + text3;
+                    int whereAt = tsql.IndexOf("where");
+                    string upToWhere = tsql.Substring(0, whereAt + 6);
+                    string conditions = tsql.Substring(whereAt + 6);
+                    tsql = upToWhere + zhiduan + " like '" + keyword + "%' and " + conditions;
                 }
                 else
                 {
                     tsql = tsql + " where " + zhiduan + " like '" + keyword + "%'";
                 }
-                text = tsql + " order by " + paixu;
+                sql = tsql + " order by " + paixu;
             }
             else
             {
-                text = tsql;
+                sql = tsql;
             }
-            xianshi(text);
+            xianshi(sql);
         }
 
         private void jm_tsbtn_Exit_Click(object sender, EventArgs e)
