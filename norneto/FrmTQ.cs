@@ -10,7 +10,7 @@ namespace norneto
 {
     public class FrmTQ : FormFather
     {
-        public delegate void HandelGD(string sender, string name, string id);
+        public delegate void HandleGD(string sender, string name, string id);
 
         private string tsql = "";
         private string zhiduan = "";
@@ -35,7 +35,7 @@ namespace norneto
 
         private IContainer components = null;
 
-        public event HandelGD ClickGD;
+        public event HandleGD ClickGD;
 
         public FrmTQ()
         {
