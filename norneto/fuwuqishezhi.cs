@@ -48,7 +48,7 @@ namespace norneto
         //退出
         public event EventHandelNew ClickExit;
         //保存
-        public event EventHandelNew ClickSvae;
+        public event EventHandelNew ClickSave;
         //删除
         public event EventHandelNew ClickDelete;
         //提取
@@ -197,8 +197,8 @@ namespace norneto
                 jm_txt_smtp.Text = "";
                 jm_txt_duankou.Text = "";
                 //刷新一次邮件页面
-                if (this.ClickSvae != null)
-                    ClickSvae();
+                if (this.ClickSave != null)
+                    ClickSave();
             }
         }
 
