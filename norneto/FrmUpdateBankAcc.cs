@@ -295,14 +295,14 @@ namespace norneto
             string to = dataMail.Rows[0]["Email"].ToString();
             string subject = "高级密码找回";
             string body = "您通过佳盟个人助理软件高级密码找回功能。高级密码："+ jm.jiemi(us.GetName("gjmm", "where pdadmin='1' and mmwt='" + jm_combox_wenti.SelectedValue.ToString().Trim() + "' and wtda='" + jm.jiami(this.jm_txt_daan.Text) + "'"));
-            string errorSmtp = dataMail.Rows[0]["duankou.smtp"].ToString();
-            int errorServer = Convert.ToInt32(dataMail.Rows[0]["server"].ToString());
-            string errorUserName = dataMail.Rows[0]["MailName"].ToString();
-            string errorPwd = dataMail.Rows[0]["MailPwd"].ToString();
+            string smtp = dataMail.Rows[0]["duankou.smtp"].ToString();
+            int port = Convert.ToInt32(dataMail.Rows[0]["server"].ToString());
+            string userName = dataMail.Rows[0]["MailName"].ToString();
+            string pwd = dataMail.Rows[0]["MailPwd"].ToString();
             string attachmentPath = "";
             try
             {
-                SendEmail.SendTEmail(from, to, subject, body, errorSmtp, errorServer, errorUserName, errorPwd, attachmentPath);
+                SendEmail.SendTEmail(from, to, subject, body, smtp, port, userName, pwd, attachmentPath);
                 MessageBox.Show("发送成功,请注意查收！");
                 this.Close();
             }
