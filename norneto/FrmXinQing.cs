@@ -246,11 +246,11 @@ namespace norneto
         string jiequ()
         {
             string[] str;
-            string weizhi = ofd.FileName.ToString();
+            string weizhi = ofd.FileName;
             //截取字符串，格式化文件路径
             str = weizhi.Split('\\', '/');
             //返回数据
-            return str[str.Length - 1].ToString();
+            return str[str.Length - 1];
         }
         /// <summary>
         /// 窗体加载
@@ -310,8 +310,8 @@ namespace norneto
                 {
                     try
                     {
-                        jm_pb_xinqing.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd.FileName.ToString())));
-                        jm_txt_path.Text = ofd.FileName.ToString();
+                        jm_pb_xinqing.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofd.FileName)));
+                        jm_txt_path.Text = ofd.FileName;
                         // str[0] is the text before the first dot of the file name; "sun.day.png"
                         // gives "sun".
                         jm_txt_Name.Text = str[str.Length - str.Length];
