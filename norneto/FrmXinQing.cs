@@ -314,7 +314,7 @@ namespace norneto
                         jm_txt_path.Text = ofd.FileName;
                         // str[0] is the text before the first dot of the file name; "sun.day.png"
                         // gives "sun".
-                        jm_txt_Name.Text = str[str.Length - str.Length];
+                        jm_txt_Name.Text = str[0];
                     }
                     catch
                     {
