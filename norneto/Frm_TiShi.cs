@@ -1501,14 +1501,14 @@ namespace norneto
                 ss += "'" + GV.Rows[i].Cells["Column2"].Value.ToString() + "',";
             }
             string strID = ss.TrimEnd(',');
-            dal.XMmanagementDAL taskdbo = new dal.XMmanagementDAL();
-            DataTable dt = taskdbo.GetUsedXM("xmid in (" + strID + ")");
+            dal.XMmanagementDAL xmdbo = new dal.XMmanagementDAL();
+            DataTable dt = xmdbo.GetUsedXM("xmid in (" + strID + ")");
             ss = "";
             for (int i = 0; i < GV.Rows.Count - 1; i++)
             {
                 if (dt.Select("xmID='" + GV.Rows[i].Cells["Column2"].Value.ToString() + "'").Length == 0)
                 {
-                    taskdbo.DeleteXM("delete * from XMmanagement where ID='" + GV.Rows[i].Cells["Column2"].Value.ToString() + "'");
+                    xmdbo.DeleteXM("delete * from XMmanagement where ID='" + GV.Rows[i].Cells["Column2"].Value.ToString() + "'");
                     worker.ReportProgress(i, worker);
                 }
                 else
