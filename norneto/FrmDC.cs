@@ -214,8 +214,7 @@ namespace norneto
             // On failure the form stays open with its inputs, so the export can be tried again.
             string savePath = jm_txt_path.Text + "\\" + jm_txt_name.Text + ".csv";
             CSVHelper _csvTo = new CSVHelper(savePath);
-            bool b = _csvTo.Write(dgvdt);
-            if (b)
+            if (_csvTo.Write(dgvdt))
             {
                 this.Close();
             }
