@@ -242,12 +242,12 @@ namespace norneto
         /// Derived forms override this to save their data and set _isSaveData to true on success.
         /// The base does nothing.
         /// </summary>
-        public virtual void OnSaveDate() { } //窗体关闭时保存数据事件
+        public virtual void OnSaveData() { } //窗体关闭时保存数据事件
 
 
         /// <summary>
         /// The prompt appears only when the "CloseSave" setting equals "1" and _isSaveData is
-        /// false. Answering Yes calls OnSaveDate, and if that leaves _isSaveData false, the close
+        /// false. Answering Yes calls OnSaveData, and if that leaves _isSaveData false, the close
         /// is cancelled. Answering No closes without saving.
         /// </summary>
         private void FormFather_FormClosing(object sender, FormClosingEventArgs e)
@@ -258,7 +258,7 @@ namespace norneto
             {
                 if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show("未保存数据，是否保存?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                 {
-                    OnSaveDate();
+                    OnSaveData();
                     if (!_isSaveData) e.Cancel = true;//如果没有保存，取消关闭窗体
                 }
             }
