@@ -9,7 +9,7 @@ namespace norneto
 	{
 		YHM,VIP,YEAR,DAY,XF
 	}
-    public enum ClikeType
+    public enum ClickType
 	{
 		Add, Update, Delete, Copy, Chuli, chakan, Daochu, Print,jians1,jians2,DaoRu,
 		DiaryType,History,LeiBie,WHK,TRHK,AssetsADD,XMWH,ZZWH,STQH
