@@ -9,18 +9,18 @@ namespace norneto
 {
     /// <summary>
     /// Header panel that draws the greeting, membership level, expiry icon, renewal link and day
-    /// text. Clicking a drawn region raises ItemClike with that region's CType.
+    /// text. Clicking a drawn region raises ItemClick with that region's CType.
     /// </summary>
     public class PanelTopLeft : Panel
     {
 
-        public delegate void ClikeTypeHanle(CType tp);
+        public delegate void ClickTypeHandle(CType tp);
 
-        private ClikeTypeHanle   itemClike = null;
-        public event ClikeTypeHanle ItemClike
+        private ClickTypeHandle   itemClick = null;
+        public event ClickTypeHandle ItemClick
         {
-            add { itemClike += value; }
-            remove { itemClike -= value; }
+            add { itemClick += value; }
+            remove { itemClick -= value; }
         }
 
         public PanelTopLeft()
@@ -266,18 +266,18 @@ namespace norneto
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (itemClike == null) return;
+            if (itemClick == null) return;
             if (vipRect.Contains(e.Location))
             {
-                itemClike(CType.VIP);
+                itemClick(CType.VIP);
             }
             else if (yonghuRect.Contains(e.Location))
             {
-                itemClike(CType.YHM);
+                itemClick(CType.YHM);
             }
             else if (xfRect.Contains(e.Location))
             {
-                itemClike(CType.XF);
+                itemClick(CType.XF);
             }
         }
         protected override void OnMouseMove(MouseEventArgs e)

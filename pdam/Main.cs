@@ -38,7 +38,7 @@ namespace pdam
 			zhanghao.Zp2 = new Point(10, 28);
 			zhanghao.Zp6 = new Point(76, 28);
 			zhanghao.Zp5 = new Point(220, 28);
-			zhanghao.ItemClike += new PanelTopLeft.ClikeTypeHanle(zhanghao_ItemClike);
+			zhanghao.ItemClick += new PanelTopLeft.ClickTypeHandle(zhanghao_ItemClike);
 			// 后加入的先停靠：账号在最上，按钮其次，页面占满其余
 			Controls.Add(panel1);
 			Controls.Add(caidan);
