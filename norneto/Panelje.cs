@@ -6,15 +6,15 @@ using norneto;
 
 namespace norneto
 {
-    [System.ComponentModel.DefaultEvent("ItemCliked")]
+    [System.ComponentModel.DefaultEvent("ItemClicked")]
     public class Panelje : System.Windows.Forms.Panel
     {
         private const int headerheight = 1;                 //标题的高度
         private const int cjj = 10;                      //距离中间线距离
         private const int cjjs = 15;                      //距离中间线距离
         public delegate void EventHand(string name);
-        public event EventHand ItemCliked;//单项单击事件
-        System.Collections.Generic.List<ClikeItem> ListRect = new System.Collections.Generic.List<ClikeItem>();
+        public event EventHand ItemClicked;//单项单击事件
+        System.Collections.Generic.List<ClickItem> ListRect = new System.Collections.Generic.List<ClickItem>();
 
         string selectText = "";
         Font fontDefault = new Font("宋体", 9);
@@ -136,7 +136,7 @@ namespace norneto
             base.OnMouseClick(e);
             if (this.Cursor == Cursors.Hand && !string.IsNullOrEmpty(this.selectText))
             {
-                if (this.ItemCliked != null) this.ItemCliked(this.selectText);
+                if (this.ItemClicked != null) this.ItemClicked(this.selectText);
             }
         }
         private string _zhongzc = "0.00";
@@ -282,12 +282,12 @@ namespace norneto
         }
         void CreateRect(string text, RectangleF rec)
         {
-            ClikeItem ci = new ClikeItem();
+            ClickItem ci = new ClickItem();
             ci.Text = text;
             ci.Rect = rec;
             this.ListRect.Add(ci);
         }
-        class ClikeItem
+        class ClickItem
         {
             string text;
             public string Text

@@ -477,7 +477,7 @@ namespace PDA.Tests
             Assert.Equal(UI.Get<Label>(home, "jm_lb_JingZC").Text, example.panelje.Jingzc);
             // A painted line takes the hand cursor and a click names it
             string clicked = null;
-            example.panelje.ItemCliked += t => clicked = t;
+            example.panelje.ItemClicked += t => clicked = t;
             example.panelje.DrawToBitmap(new Bitmap(300, 160), new Rectangle(0, 0, 300, 160));
             Cursor.Position = example.panelje.PointToScreen(new Point(20, 16));
             MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, 20, 16, 0);
