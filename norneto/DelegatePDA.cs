@@ -58,7 +58,7 @@ namespace norneto
         /// <summary>
         /// 接收查询的关键字
         /// </summary>
-        private string queryvale;
+        private string queryValue;
 
         /// <summary>
         /// Countdown minutes with no range check, so zero or negative values pass through
@@ -79,10 +79,10 @@ namespace norneto
         /// <summary>
         /// Search keyword carried along with the countdown event.
         /// </summary>
-        public string Queryvale
+        public string QueryValue
         {
-            get { return queryvale; }
-            set { queryvale = value; }
+            get { return queryValue; }
+            set { queryValue = value; }
         }
     }
 }
