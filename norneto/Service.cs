@@ -41,7 +41,7 @@ namespace norneto
         }
 
 
-        public bool UpUserUpateInfo(string _path)
+        public bool UpUserUpdateInfo(string _path)
         {
             string path = _path + "\\JMdatatongbu.xml";
             if (!System.IO.File.Exists(path))
@@ -419,16 +419,16 @@ namespace norneto
         public string GetUrl(string _zhi,bool param,bool _getEnd)
         {
             Client.UserInfo curinfo = new Client.UserInfo("", "");
-            string resultVlaue = curinfo.GetUrl(_zhi, _getEnd == false ? DebugFoldClass._isTest:((bool?)null));
+            string resultValue = curinfo.GetUrl(_zhi, _getEnd == false ? DebugFoldClass._isTest:((bool?)null));
             if (param)
             {
                 User u = new User();
                 DataTable dt = u.UserFill("*", "where pdadmin='1'");
                 string ssp = userpsword(DebugFoldClass.Userid);
-                return resultVlaue+ "?id=" + ssp;
+                return resultValue+ "?id=" + ssp;
             }
             else
-                return resultVlaue;
+                return resultValue;
         }
 
         /// <summary>

@@ -345,7 +345,7 @@ namespace qd
             {
                 norneto.Service service = new norneto.Service();
 
-                if (!service.UpUserUpateInfo(Application.StartupPath))
+                if (!service.UpUserUpdateInfo(Application.StartupPath))
                 {
                     new norneto.Service().DownXinxi(_userID);
                 }

@@ -52,15 +52,15 @@ namespace PDA.Tests
             XmlHelper.Update(config, net + "Address']", "value", "127.0.0.1");
             XmlHelper.Update(config, net + "Port']", "value", "1");
             XmlHelper.Update(config, net + "Type']", "value", "使用代理服务器");
-            try { Assert.ThrowsAny<System.Net.WebException>(() => new Service().UpUserUpateInfo(Application.StartupPath)); }
+            try { Assert.ThrowsAny<System.Net.WebException>(() => new Service().UpUserUpdateInfo(Application.StartupPath)); }
             finally { XmlHelper.Update(config, net + "Type']", "value", "不使用代理"); }
             Assert.Contains("王五", File.ReadAllText(Path.Combine(Application.StartupPath, "JMdatatongbu.xml")));
-            Assert.True(new Service().UpUserUpateInfo(Application.StartupPath));
+            Assert.True(new Service().UpUserUpdateInfo(Application.StartupPath));
             Assert.Equal("王五", new Service().GetScalar("select zsname from Userinfo where Username='" + name + "'").ToString());
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(Application.StartupPath, "JMdatatongbu.xml"));
             Assert.Equal(0, doc.SelectNodes("JMdatatongbu/data").Count);
-            Assert.False(new Service().UpUserUpateInfo(Application.StartupPath));
+            Assert.False(new Service().UpUserUpdateInfo(Application.StartupPath));
         }
 
         [Fact]
