@@ -7,11 +7,11 @@ namespace norneto
 	public class SendEmail
 	{
         /// <summary>
-        /// server is the SMTP port, and epwd is decrypted before use. Any failure (host, login,
+        /// port is the SMTP port, and epwd is decrypted before use. Any failure (host, login,
         /// address, decryption) reaches the caller as an exception; the message, its attachment
         /// files and the client are released either way.
         /// </summary>
-        public static void SendTEmail(string fa, string shou, string sub, string body, string smtp, int server, string ename, string epwd,string fujian)
+        public static void SendTEmail(string fa, string shou, string sub, string body, string smtp, int port, string ename, string epwd,string fujian)
         {
             MailMessage mm = null;
             SmtpClient sc = null;
@@ -19,7 +19,6 @@ namespace norneto
             {
                 jiajiemi jm = new jiajiemi();
                 shou = shou.Trim();
-                mm = new MailMessage();
                 mm = new MailMessage(fa, shou);
                 mm.Subject = sub;
                 mm.Body = body;
@@ -38,7 +37,7 @@ namespace norneto
                     }
                 }
                 string pwd = jm.jiemi(epwd);
-                sc = new SmtpClient(smtp, server);
+                sc = new SmtpClient(smtp, port);
                 sc.Credentials = new NetworkCredential(ename, pwd);
                 sc.Send(mm);
             }
