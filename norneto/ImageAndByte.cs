@@ -14,8 +14,7 @@ namespace norneto
         {
             if (Bytes == null) return null;
             MemoryStream ms = new MemoryStream(Bytes);
-            Image outputImg = Image.FromStream(ms);
-            return outputImg;
+            return Image.FromStream(ms);
         }
 
         /// <summary>
@@ -26,10 +25,8 @@ namespace norneto
             try
             {
                 MemoryStream ms = new MemoryStream();
-                byte[] imagedata = null;
                 img.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
-                imagedata = ms.ToArray();
-                return imagedata;
+                return ms.ToArray();
             }
             catch
             {

@@ -14,8 +14,7 @@ namespace norneto
         /// <returns></returns>
         private string ChaXun(string _name)
         {
-            string ziDuan = "";
-            return ziDuan;
+            return "";
         }
 
         /// <summary>
