@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace qd
 {
     /// <summary>
-    /// 第三方登录（QQ、新浪微博、百度）窗口：输入该帐号所绑定的本软件账号与密码，
+    /// 第三方登录（QQ、新浪微博、百度）的替身窗口：这些登录服务在此不重建。输入该服务会返回的本软件账号与密码，
     /// 经服务核对后设 DebugFoldClass.username/userpwd（加密的密码），回答 Yes，其余由 FrmLogin 完成
     /// </summary>
     public class FrmThirdLogin : Form
