@@ -77,7 +77,7 @@ namespace PDA
             this.main1.Name = "main1";
             this.main1.Size = new System.Drawing.Size(1020, 625);
             this.main1.TabIndex = 0;
-            this.main1.ChangeSkin += new norneto.DelegatePDA.EventHandelNew(this.main1_ChangeSkin);
+            this.main1.ChangeSkin += new norneto.DelegatePDA.EventHandleNew(this.main1_ChangeSkin);
             this.main1.MainClose += new norneto.DelegatePDA.JumpEventHandle(this.main1_MainClose);
             // 
             // notifyIcon1

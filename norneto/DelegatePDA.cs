@@ -7,7 +7,7 @@ namespace norneto
     /// </summary>
     public class DelegatePDA
     {
-        public delegate void EventHandelNew();
+        public delegate void EventHandleNew();
         /// <summary>
         /// Carries a window handle.
         /// </summary>
@@ -30,7 +30,7 @@ namespace norneto
         /// 我的账户-给我启动倒计时
         /// </summary>
         /// <param name="e">倒计时参数</param>
-        public delegate void EventHandelJM(EventArgsJM e);
+        public delegate void EventHandleJM(EventArgsJM e);
         #endregion
         #region C#委托传参多方法进行
         /// <summary>
@@ -38,7 +38,7 @@ namespace norneto
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public delegate void EventHandelMB(object sender, EventArgs e, string name);
+        public delegate void EventHandleMB(object sender, EventArgs e, string name);
         #endregion
     }
 

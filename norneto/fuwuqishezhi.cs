@@ -46,11 +46,11 @@ namespace norneto
         }
 
         //退出
-        public event EventHandelNew ClickExit;
+        public event EventHandleNew ClickExit;
         //保存
-        public event EventHandelNew ClickSave;
+        public event EventHandleNew ClickSave;
         //删除
-        public event EventHandelNew ClickDelete;
+        public event EventHandleNew ClickDelete;
         //提取
         public event JumpEventHandle ClickTiQu;
 

@@ -10,7 +10,7 @@ namespace pdam
 	/// </summary>
 	public class Main : UserControl
 	{
-		public event DelegatePDA.EventHandelNew ChangeSkin;
+		public event DelegatePDA.EventHandleNew ChangeSkin;
 		public event DelegatePDA.JumpEventHandle MainClose;
 		public Panel panel1;
 		private PanelTopLeft zhanghao;
