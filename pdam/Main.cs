@@ -38,7 +38,7 @@ namespace pdam
 			zhanghao.Zp2 = new Point(10, 28);
 			zhanghao.Zp6 = new Point(76, 28);
 			zhanghao.Zp5 = new Point(220, 28);
-			zhanghao.ItemClick += new PanelTopLeft.ClickTypeHandle(zhanghao_ItemClike);
+			zhanghao.ItemClick += new PanelTopLeft.ClickTypeHandle(zhanghao_ItemClick);
 			// 后加入的先停靠：账号在最上，按钮其次，页面占满其余
 			Controls.Add(panel1);
 			Controls.Add(caidan);
@@ -110,7 +110,7 @@ namespace pdam
 			zhanghao.ZDay = zhanghao.ZDaytxt;
 		}
 
-		private void zhanghao_ItemClike(CType tp)
+		private void zhanghao_ItemClick(CType tp)
 		{
 			if (tp == CType.XF)
 			{

@@ -172,7 +172,7 @@ namespace PDA.Tests
             PanelTopLeft account = UI.Get<PanelTopLeft>(m, "zhanghao");
             Assert.Equal(name + " 普通用户", account.Text + " " + account.ZDaytxt);
             string shown = null;
-            UI.Windows(() => UI.Call(m, "zhanghao_ItemClike", CType.XF), f =>
+            UI.Windows(() => UI.Call(m, "zhanghao_ItemClick", CType.XF), f =>
             {
                 shown = UI.Get<Label>(f, "label1").Text + "|" + UI.Get<Label>(f, "label2").Text + "|" + ((FormFather)f).panel1.ClientRectangle.Contains(UI.Get<Control>(f, "jm_btn_zf").Bounds);
                 f.Close();
