@@ -626,7 +626,7 @@ namespace dal
 		{
 			idb.Update("update DataSJZDMX set "+name+" where mxID='" + SqlText.Esc(mxID) + "'");
 		}
-		public void updateMRZ(string mrz, string mxName)
+		public void updateMRZ(string mxName, string mrz)
 		{
 			idb.Update("update DataSJZDMX set mrz='" + SqlText.Esc(mrz) + "' where name='" + SqlText.Esc(mxName) + "'");
 		}
