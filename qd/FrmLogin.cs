@@ -91,7 +91,7 @@ namespace qd
             norneto.jiajiemi jmJj = new norneto.jiajiemi();
 
             string dj = norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='Auto']", "value");
-            this.jmCheckBox1.Checked = dj.ToLower() == "true" ? true : false;
+            this.jmCheckBox1.Checked = dj.ToLower() == "true";
             dj = norneto.XmlHelper.Read(dal.DebugFoldClass.Debugfole + "//Config.xml", "/configuration/appSettings/add[@key='Save']", "value");
             if (dj.ToLower() == "true")
             {
