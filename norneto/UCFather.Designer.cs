@@ -83,7 +83,7 @@ namespace norneto
                             if (((JMControls.JMPanelHead)objItem).Dock == DockStyle.Top)
                             {
                                 //标题栏是否显示
-                                if (((JMControls.JMPanelHead)objItem).ShowPanelCaption == true)
+                                if (((JMControls.JMPanelHead)objItem).ShowPanelCaption)
                                 {
                                     ((JMControls.JMPanelHead)objItem).CaptionColorBegin = JMControls.ColorClass.GetColor(value, 0, 161, 68, 16);
                                     ((JMControls.JMPanelHead)objItem).CaptionColorEnd = JMControls.ColorClass.GetColor(value, 0, 147, 58, 9);
